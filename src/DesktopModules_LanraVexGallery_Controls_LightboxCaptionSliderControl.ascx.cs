@@ -85,8 +85,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("IncludejQuery")]
             public string IncludejQuery
             {
-                get { return yAjrngFar; }
-                set { yAjrngFar = value; }
+                get { return extraSetting26; }
+                set { extraSetting26 = value; }
             }
             [System.Xml.Serialization.XmlElement("Version")]
             public string Version
@@ -181,8 +181,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("RandomizeMedia")]
             public string RandomizeMedia
             {
-                get { return ztpCCAT6A; }
-                set { ztpCCAT6A = value; }
+                get { return extraSetting10; }
+                set { extraSetting10 = value; }
             }
             [System.Xml.Serialization.XmlElement("SSImageWidth")]
             public string SSImageWidth
@@ -229,8 +229,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("SSAutoSlidePause")]
             public string SSAutoSlidePause
             {
-                get { return vonccSyC84; }
-                set { vonccSyC84 = value; }
+                get { return extraSetting39; }
+                set { extraSetting39 = value; }
             }
             [System.Xml.Serialization.XmlElement("NGGalResizeProportionally")]
             public string NGGalResizeProportionally
@@ -271,8 +271,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("OverlaySize")]
             public string OverlaySize
             {
-                get { return xTbcodtMEd; }
-                set { xTbcodtMEd = value; }
+                get { return extraSetting44; }
+                set { extraSetting44 = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlayOpacity")]
             public string OverlayOpacity
@@ -295,8 +295,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("ThumbnailPosition")]
             public string ThumbnailPosition
             {
-                get { return a1rclaXBhA; }
-                set { a1rclaXBhA = value; }
+                get { return extraSetting48; }
+                set { extraSetting48 = value; }
             }
             [System.Xml.Serialization.XmlElement("TransitionInterval")]
             public string TransitionInterval
@@ -343,8 +343,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("TGImageHeight")]
             public string TGImageHeight
             {
-                get { return this.kiAckpiUW1; }
-                set { this.kiAckpiUW1 = value; }
+                get { return this.extraSetting60; }
+                set { this.extraSetting60 = value; }
             }
             [System.Xml.Serialization.XmlElement("TGItemsPerPage")]
             public string TGItemsPerPage
@@ -361,8 +361,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("DisplayNestedGalleries")]
             public string DisplayNestedGalleries
             {
-                get { return this.cuecamZKul; }
-                set { this.cuecamZKul = value; }
+                get { return this.extraSetting64; }
+                set { this.extraSetting64 = value; }
             }
             [System.Xml.Serialization.XmlElement("NestedCategory")]
             public string NestedCategory
@@ -391,8 +391,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("NGGalleriesToShow")]
             public string NGGalleriesToShow
             {
-                get { return this.twec8T4wba; }
-                set { this.twec8T4wba = value; }
+                get { return this.extraSetting67; }
+                set { this.extraSetting67 = value; }
             }
             [System.Xml.Serialization.XmlElement("NGListOfCategories")]
             public string NGListOfCategories
@@ -541,8 +541,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("TargetPosition")]
             public string TargetPosition
             {
-                get { return esscBLOFvE; }
-                set { esscBLOFvE = value; }
+                get { return extraSetting92; }
+                set { extraSetting92 = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowEffect")]
             public string ShowEffect
@@ -571,14 +571,14 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("TooltipBorder")]
             public string TooltipBorder
             {
-                get { return m98cNTXPEB; }
-                set { m98cNTXPEB = value; }
+                get { return extraSetting97; }
+                set { extraSetting97 = value; }
             }
             [System.Xml.Serialization.XmlElement("TooltipRadius")]
             public string TooltipRadius
             {
-                get { return kI8c6f3BOX; }
-                set { kI8c6f3BOX = value; }
+                get { return extraSetting98; }
+                set { extraSetting98 = value; }
             }
             [System.Xml.Serialization.XmlElement("TooltipTheme")]
             public string TooltipTheme

@@ -7,7 +7,6 @@ using DotNetNuke.Services.Localization;
 using System.Data;
 using DotNetNuke.Entities.Modules;
 using DotNetNuke.Common;
-using DotNetNuke.Common.Utilities;
 using DotNetNuke.Entities.Portals;
 using DotNetNuke.Security;
 using System.Web.UI.HtmlControls;
@@ -19,9 +18,6 @@ using System.Web;
 using DotNetNuke.Entities.Users;
 using System.Reflection;
 using System.Data.SqlClient;
-using CrossDomainHelper;
-using DotNetNuke.Framework.JavaScriptLibraries;
-using DotNetNuke.Web.Client.ClientResourceManagement;
 using DotNetNuke.Framework;
 using System.Dynamic;
 using System.ComponentModel;
@@ -30,13 +26,8 @@ using System.Web.Services;
 using System.Web.Configuration;
 using System.Web.Handlers;
 using System.Web.SessionState;
-using DotNetNuke.Modules.Html;
-using Microsoft.ApplicationBlocks.Data;
-using ScrollerEvo;
 using LanraVex.Modules.LanraVexGallery.Common;
 using System.Data.Common;
-using DotNetNuke.Services.Personalization;
-using DotNetNuke.Instrumentation;
 
 namespace LanraVex.Modules.LanraVexGallery
 {

@@ -11,7 +11,6 @@ namespace LanraVex.Modules.LanraVexGallery
     using DotNetNuke.Common;
     using DotNetNuke.Entities.Modules;
     using DotNetNuke.Framework;
-    using DotNetNuke.UI.Utilities;
 
     using LanraVex.Modules.LanraVexGallery.Common;
 

@@ -14,7 +14,6 @@ using DotNetNuke.Entities.Modules;
 using DotNetNuke.Services.Url.FriendlyUrl;
 using DotNetNuke.Entities.Tabs;
 using System.IO;
-using DotNetNuke.Services.Exceptions;
 
 namespace LanraVex.Modules.LanraVexGallery
 {
@@ -52,12 +51,6 @@ namespace LanraVex.Modules.LanraVexGallery
         protected System.Web.UI.HtmlControls.HtmlGenericControl LightBoxGallery;
         protected System.Web.UI.WebControls.ObjectDataSource odsIntegrate;
         private bool friendlyUrlsEnabled;
-        protected System.Data.DataSet dsImages;
-        protected System.Data.DataSet dsGalleriesToShow;
-        public GalSettings myappSettings;
-        protected System.Xml.XmlDocument myXmlDoc;
-        protected System.Web.UI.WebControls.PagedDataSource objPageSource;
-        protected System.Web.UI.WebControls.PagedDataSource objNestedPageSource;
 
         protected System.Web.Profile.DefaultProfile Profile
         {
@@ -329,24 +322,9 @@ namespace LanraVex.Modules.LanraVexGallery
         public string FixedResponsiveNestedClass;
         public string NGThumbWidthPercent;
         public string HostPath;
-        public string nestedmaxwidth;
-        public string localecode;
-        public string AnimSpeed;
-        public string LightBoxSlideShow;
-        public string PlayOnLoadLB;
-        public string PlayOnLoad;
-        public string LightboxType;
-        public string PortfolioArrowFile;
-        public string ProtfolioDDMFile;
-        public string ShowDownloadLinkLightbox;
-        public string jQuery;
 
-        public int SomeCounter;
-        public int NGCategoryItems;
-        public int NGColumns;
 
         public bool procitano;
-        public bool CanUpload;
         public bool isHTML5;
         private bool isInitialized;
         public bool loadAudioJS;

@@ -18,8 +18,6 @@ namespace LanraVex.Modules.LanraVexGallery
 
     using DotNetNuke.Security;
 
-    using DotNetNuke.Common.Utilities;
-
     using DotNetNuke.Framework;
 
 
