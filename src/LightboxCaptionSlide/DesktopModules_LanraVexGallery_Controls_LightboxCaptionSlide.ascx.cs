@@ -395,7 +395,7 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             var methodInfo = typeof(ScriptManager)
                 .GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(m => m.Name.Equals("System.Web.UI.IScriptManagerInternal.RegisterUpdatePanel"))
+                .Where(m => m.Name.Split('.').Last() == "RegisterUpdatePanel")
                 .First();
 
             methodInfo.Invoke(ScriptManager.GetCurrent(Page), new Object[] { sender as UpdatePanel });

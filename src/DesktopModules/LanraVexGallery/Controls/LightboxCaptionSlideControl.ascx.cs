@@ -142,7 +142,6 @@ namespace LanraVex.Modules.LanraVexGallery
                 dsImages.Tables[0].Columns.Add("ImageLink");
                 dsImages.Tables[0].Columns.Add("Thumb");
                 dsImages.Tables[0].Columns.Add("ShowTitles");
-                dsImages.Tables[0].Columns.Add("Title");
                 dsImages.Tables[0].Columns.Add("showMediaTitle", Type.GetType("System.Boolean"));
                 dsImages.Tables[0].Columns.Add("ShowDescription");
                 dsImages.Tables[0].Columns.Add("ShowDescriptions", Type.GetType("System.Boolean"));

@@ -122,7 +122,7 @@ namespace LanraVex.Modules.LanraVexGallery
                     }
                 }
 
-                ViewState["GalleryID"] = myappSettings.GalleryID;
+                ViewState["CurrentGalleryID"] = myappSettings.GalleryID;
 
                 myappSettings.DisplayType = rootnode.SelectSingleNode("DisplayType").ChildNodes[0].Value.ToString();
 
@@ -683,7 +683,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         if (gvBlogObjectID.Rows.Count > 0)
                         {
                             myappSettings.GalleryID = gvBlogObjectID.Rows[0].Cells[4].Text.ToString();
-                            ViewState["GalleryID"] = myappSettings.GalleryID;
+                            ViewState["CurrentGalleryID"] = myappSettings.GalleryID;
                             myappSettings.DisplayType = rootnode.SelectSingleNode("DisplayType").ChildNodes[0].Value.ToString();
                         }
 

@@ -1,0 +1,78 @@
+namespace LanraVex.Modules.LanraVexGallery.Tests
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Net;
+    using System.Text;
+    using System.Text.RegularExpressions;
+    using System.Threading;
+    using Xunit;
+
+    /// <summary>Starts the example site (example/start) for the tests and stops it after them.</summary>
+    public class SiteFixture : IDisposable
+    {
+        private const string Root = "http://127.0.0.1:18080/Default.aspx?";
+        private readonly Process site;
+
+        public SiteFixture()
+        {
+            string repository = Path.GetFullPath("../../../../..");
+            ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(repository, "example/start")) { UseShellExecute = false };
+            start.EnvironmentVariables["PORT"] = "18080";
+            start.EnvironmentVariables["BUILD"] = Path.Combine(repository, "build/test");
+            site = Process.Start(start);
+            for (int i = 0; i < 180; i++)
+            {
+                try
+                {
+                    Get("tabid=1");
+                    return;
+                }
+                catch (WebException)
+                {
+                    Thread.Sleep(1000);
+                }
+            }
+            throw new TimeoutException("The example site did not start.");
+        }
+
+        public string Get(string query)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers["User-Agent"] = "Mozilla/5.0 (X11; Linux x86_64)";
+                return client.DownloadString(Root + query);
+            }
+        }
+
+        /// <summary>The full postback that a click on the control whose name ends with target sends from page.</summary>
+        public string Postback(string query, string page, string target, string argument = "")
+        {
+            NameValueCollection form = new NameValueCollection();
+            foreach (Match input in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\"[^>]*?value=\"([^\"]*)\""))
+            {
+                form[input.Groups[1].Value] = WebUtility.HtmlDecode(input.Groups[2].Value);
+            }
+            form["__EVENTTARGET"] = Regex.Match(page, "[\\w$]*\\$" + Regex.Escape(target) + "\\b").Value;
+            form["__EVENTARGUMENT"] = argument;
+            using (WebClient client = new WebClient())
+            {
+                client.Headers["User-Agent"] = "Mozilla/5.0 (X11; Linux x86_64)";
+                return Encoding.UTF8.GetString(client.UploadValues(Root + query, form));
+            }
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + site.Id).WaitForExit();
+            site.WaitForExit(20000);
+        }
+    }
+
+    [CollectionDefinition("Site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture>
+    {
+    }
+}
