@@ -14,6 +14,7 @@
         Context.Items["PortalSettings"] = new PortalSettings { PortalId = 0, ActiveTabId = tabId, HomeDirectory = "/Portals/0/" };
         Context.Items["UserInfo"] = SignIn(Request["user"]);
         var module = (PortalModuleBase)LoadControl("~/DesktopModules/LanraVexGallery/Controls/LightboxCaptionSlideControl.ascx");
+        module.ID = "ctr" + tabId;
         module.ModuleConfiguration = new ModuleInfo { ModuleID = tabId, PortalID = 0, TabID = tabId };
         module.ModuleConfiguration.ModuleSettings["ShowAudit"] = ConfigurationManager.AppSettings["ShowAudit" + tabId];
         ContentPane.Controls.Add(module);

@@ -48,7 +48,7 @@ namespace LanraVex.Modules.LanraVexGallery
                             this.ViewState["OpenedGalleryID"] = hfNestedOpen.Value;
                         }
 
-                        this.ViewState["pageIndex"] = gvTGPagination.PageIndex.ToString();
+                        this.ViewState["CUrrentPageIndex"] = gvTGPagination.PageIndex.ToString();
                         BindTableGallery();
                         }
                         catch (Exception ex)
@@ -129,7 +129,7 @@ namespace LanraVex.Modules.LanraVexGallery
             
             myappSettings.GalleryID = Request.QueryString["GalID"];
             hfNestedOpen.Value = "0";
-            this.ViewState["pageIndex"] = "0";
+            this.ViewState["CUrrentPageIndex"] = "0";
 
             objPageSource.CurrentPageIndex = 0;
             gvTGPagination.PageIndex = 0;
@@ -300,7 +300,7 @@ namespace LanraVex.Modules.LanraVexGallery
             }
 
             hfNestedOpen.Value = "0";
-            this.ViewState["pageIndex"] = "0";
+            this.ViewState["CUrrentPageIndex"] = "0";
 
 
             objPageSource.CurrentPageIndex = 0;
@@ -389,6 +389,8 @@ namespace LanraVex.Modules.LanraVexGallery
         protected void gvTGPagination_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             this.gvTGPagination.PageIndex = e.NewPageIndex;
+            // Mono's GridView raises PageIndexChanged only when it is bound through DataSourceID
+            if (Type.GetType("Mono.Runtime") != null) GridView1_PageIndexChanged(sender, e);
         }
 
         protected void UpdatePanel_Unload(object sender, EventArgs e)

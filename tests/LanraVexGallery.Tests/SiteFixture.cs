@@ -8,6 +8,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Threading;
+    using System.Xml.Linq;
     using Xunit;
 
     /// <summary>Starts the example site (example/start) for the tests and stops it after them.</summary>
@@ -15,6 +16,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
     {
         private const string Root = "http://127.0.0.1:18080/Default.aspx?";
         private readonly Process site;
+        private readonly string settings;
 
         public SiteFixture()
         {
@@ -22,6 +24,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(repository, "example/start")) { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = "18080";
             start.EnvironmentVariables["BUILD"] = Path.Combine(repository, "build/test");
+            settings = Path.Combine(repository, "build/test/site/DesktopModules/LanraVexGallery/Controls/Settings/");
             site = Process.Start(start);
             for (int i = 0; i < 180; i++)
             {
@@ -45,6 +48,17 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
                 client.Headers["User-Agent"] = "Mozilla/5.0 (X11; Linux x86_64)";
                 return client.DownloadString(Root + query);
             }
+        }
+
+        /// <summary>Writes the settings of module (and tab) id: those of an example module with elements set, or left out where the value is null.</summary>
+        public void Settings(int id, int example, params string[] elements)
+        {
+            XElement root = XElement.Load(settings + example + "_Settings.xml");
+            for (int i = 0; i < elements.Length; i += 2)
+            {
+                root.SetElementValue(elements[i], elements[i + 1]);
+            }
+            root.Save(settings + id + "_Settings.xml");
         }
 
         /// <summary>The full postback that a click on the control whose name ends with target sends from page.</summary>

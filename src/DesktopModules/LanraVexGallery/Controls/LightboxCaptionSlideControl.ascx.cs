@@ -226,7 +226,7 @@ namespace LanraVex.Modules.LanraVexGallery
             objPageSource.CurrentPageIndex = 0;
             if (ViewState["CUrrentPageIndex"] == null)
             {
-                ViewState["CUrrentPageIndex"] = "";
+                ViewState["CUrrentPageIndex"] = "0";
                 objPageSource.CurrentPageIndex = 0;
             }
             else
@@ -240,6 +240,7 @@ namespace LanraVex.Modules.LanraVexGallery
             gvTGPagination.DataBind();
 
             btnPrev.Enabled = !objPageSource.IsFirstPage;
+            btnNext.Enabled = !objPageSource.IsLastPage;
             if (objPageSource.PageCount < 2)
             {
                 btnNext.Visible = false;

@@ -276,7 +276,7 @@ namespace LanraVex.Modules.LanraVexGallery
             if (sNewURl.ToLowerInvariant().Contains("www.youtube.com"))
             {
                 string s = objUrl.ToString().Replace("https","http");
-                sNewURl = base.ControlPath.Replace("/Controls/", "") + "Youtube.aspx?url=" + s;
+                sNewURl = base.ControlPath.Replace("/Controls/", "/") + "Youtube.aspx?url=" + s;
             }else if(sNewURl.ToLowerInvariant().Contains("soundcloud.com/tracks/"))
             {
                 string sSoundCloud = Server.UrlEncode(sNewURl);
@@ -287,7 +287,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     sSoundCloud = sSoundCloud + "&" + videosettings;
                 }
-                sNewURl = base.ControlPath.Replace("/Controls/", "") + @"SoundCloud.aspx?url=" + sSoundCloud;
+                sNewURl = base.ControlPath.Replace("/Controls/", "/") + @"SoundCloud.aspx?url=" + sSoundCloud;
             }
                 return sNewURl;
         }
@@ -372,19 +372,19 @@ namespace LanraVex.Modules.LanraVexGallery
                 string retval = "";
                 if (showDownloadLink)
                 {
-                    if (myappSettings.UseViewAsDownload == "True")
+                    if (myappSettings.UseViewAsDownload == "true")
                     {
                         byte[] encResult = StringHelpers.Encryption(oNormalImage.ToString(), "nVcdhfkjcs");
                         string urlres = Convert.ToBase64String(encResult, Base64FormattingOptions.None);
                         urlres = HttpContext.Current.Server.UrlEncode(urlres);
-                        retval = base.ControlPath.Replace("/Controls/", "") + "DownloadMediaController.aspx?q=" + urlres;
+                        retval = base.ControlPath.Replace("/Controls/", "/") + "DownloadMediaController.aspx?q=" + urlres;
                     }
                     if (oHiresImage.ToString().Length > 10)
                     {
                         byte[] encResult = StringHelpers.Encryption(oHiresImage.ToString(), "nVcdhfkjcs");
                         string urlres = Convert.ToBase64String(encResult, Base64FormattingOptions.None);
                         urlres = HttpContext.Current.Server.UrlEncode(urlres);
-                        retval = base.ControlPath.Replace("/Controls/", "") + "DownloadMediaController.aspx?q=" + urlres;
+                        retval = base.ControlPath.Replace("/Controls/", "/") + "DownloadMediaController.aspx?q=" + urlres;
                     }
                 }
             return retval;
@@ -399,14 +399,14 @@ namespace LanraVex.Modules.LanraVexGallery
                     byte[] encResult = StringHelpers.Encryption(oHiresImage.ToString(), "nVcdhfkjcs");
                     string urlres = Convert.ToBase64String(encResult, Base64FormattingOptions.None);
                     urlres = HttpContext.Current.Server.UrlEncode(urlres);
-                    retval = base.ControlPath.Replace("/Controls/", "") + "DownloadMediaController.aspx?q=" + urlres;
+                    retval = base.ControlPath.Replace("/Controls/", "/") + "DownloadMediaController.aspx?q=" + urlres;
                 }
                 else
                 {
                     byte[] encResult = StringHelpers.Encryption(oNormalImage.ToString(), "nVcdhfkjcs");
                     string urlres = Convert.ToBase64String(encResult, Base64FormattingOptions.None);
                     urlres = HttpContext.Current.Server.UrlEncode(urlres);
-                    retval = base.ControlPath.Replace("/Controls/", "") + "DownloadMediaController.aspx?q=" + urlres;
+                    retval = base.ControlPath.Replace("/Controls/", "/") + "DownloadMediaController.aspx?q=" + urlres;
                 }
             return retval;
         }
