@@ -151,7 +151,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     strGalleryToShowFinal = strGalleryToShowFinal + strTemp + ",";
                 }
-                strGalleryToShowFinal = strGalleryToShowFinal.Substring(0, strGalleryToShowFinal.Length - 2);
+                strGalleryToShowFinal = strGalleryToShowFinal.Substring(0, strGalleryToShowFinal.Length - 1);
 
                 dsGalleriesToShow.Clear();
                 dsGalleriesToShow = DataAcess.SelectGalleryListWithPermissions(PortalId, ModuleId, strGalleryToShowFinal, myappSettings.NestedSorting, myappSettings.NestedSortingAscType,UserId, localecode);
@@ -181,7 +181,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
                 var intcat = 0;
-                intcat = DataAcess.SelectCategoryId(PortalId, int.Parse((string)this.ViewState["Category"]));
+                intcat = DataAcess.SelectCategoryId(PortalId, int.Parse((string)this.ViewState["CurrentlyShownGalleryID"]));
 
                 var dstemp = DataAcess.SelectLocalizedCategoryTitleDescription(PortalId, intcat, localecode);
 
@@ -324,7 +324,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     strGalleryToShowFinal = strGalleryToShowFinal + strTemp + ",";
                 }
-                strGalleryToShowFinal = strGalleryToShowFinal.Substring(0, strGalleryToShowFinal.Length - 2);
+                strGalleryToShowFinal = strGalleryToShowFinal.Substring(0, strGalleryToShowFinal.Length - 1);
 
 
                 dsbind = DataAcess.SelectGalleryListWithPermissions(PortalId, ModuleId, strGalleryToShowFinal, myappSettings.NestedSorting,myappSettings.NestedSortingAscType,UserId, localecode);

@@ -24,8 +24,10 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             ProcessStartInfo start = new ProcessStartInfo("bash", Path.Combine(repository, "example/start")) { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = "18080";
             start.EnvironmentVariables["BUILD"] = Path.Combine(repository, "build/test");
-            settings = Path.Combine(repository, "build/test/site/DesktopModules/LanraVexGallery/Controls/Settings/");
+            Folder = Path.Combine(repository, "build/test/site/");
+            settings = Folder + "DesktopModules/LanraVexGallery/Controls/Settings/";
             site = Process.Start(start);
+            ServicePointManager.Expect100Continue = false;
             for (int i = 0; i < 180; i++)
             {
                 try
@@ -41,11 +43,15 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             throw new TimeoutException("The example site did not start.");
         }
 
-        public string Get(string query)
+        /// <summary>The site's folder.</summary>
+        public string Folder { get; private set; }
+
+        public string Get(string query, string userAgent = "Mozilla/5.0 (X11; Linux x86_64)", string accept = "text/html")
         {
             using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
             {
-                client.Headers["User-Agent"] = "Mozilla/5.0 (X11; Linux x86_64)";
+                client.Headers["User-Agent"] = userAgent;
+                client.Headers["Accept"] = accept;
                 return client.DownloadString(Root + query);
             }
         }
@@ -69,7 +75,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             {
                 form[input.Groups[1].Value] = WebUtility.HtmlDecode(input.Groups[2].Value);
             }
-            form["__EVENTTARGET"] = Regex.Match(page, "[\\w$]*\\$" + Regex.Escape(target) + "\\b").Value;
+            form["__EVENTTARGET"] = Regex.Match(page, "__doPostBack\\(&#39;([^&]*\\$" + Regex.Escape(target) + ")&#39;").Groups[1].Value;
             form["__EVENTARGUMENT"] = argument;
             using (WebClient client = new WebClient())
             {

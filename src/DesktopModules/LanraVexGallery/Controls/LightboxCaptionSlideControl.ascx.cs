@@ -85,7 +85,7 @@ namespace LanraVex.Modules.LanraVexGallery
                     whereGalleries = whereGalleries + galleryId + ",";
                 }
             }
-            whereGalleries = whereGalleries.Substring(0, whereGalleries.Length - 2);
+            whereGalleries = whereGalleries.Substring(0, whereGalleries.Length - 1);
 
             dsGalleriesToShow = DataAcess.SelectGalleryListWithPermissions(PortalId, base.ModuleId, whereGalleries, myappSettings.NestedSorting, myappSettings.NestedSortingAscType, UserId, localecode);
 
@@ -95,7 +95,7 @@ namespace LanraVex.Modules.LanraVexGallery
             dlNestedCategory.RepeatColumns = NGColumns;
             objNestedPageSource.DataSource = dsGalleriesToShow.Tables[0].DefaultView;
             objNestedPageSource.PageSize = NGCategoryItems;
-            objNestedPageSource.CurrentPageIndex = 0;
+            objNestedPageSource.CurrentPageIndex = gvNestedPaging.PageIndex;
             objNestedPageSource.AllowPaging = true;
             dlNestedCategory.DataSource = objNestedPageSource;
             dlNestedCategory.DataBind();
@@ -274,11 +274,12 @@ namespace LanraVex.Modules.LanraVexGallery
             if (myappSettings.DisplayNestedGalleries == "True")
             {
                 int intCatID = DataAcess.SelectCategoryId(PortalId, int.Parse(ViewState["CurrentlyShownGalleryID"] as string));
+                ViewState["CatID"] = intCatID;
                 DataSet dsCat = DataAcess.SelectLocalizedCategoryTitleDescription(PortalId, intCatID, localecode);
                 lbBCTOPGallery.Text = dsCat.Tables[0].Rows[0].ItemArray[1].ToString();
                 dsCat.Dispose();
                 lblBCGallery.Text = dsTitles.Tables[0].Rows[0].ItemArray[1].ToString();
-                lblBCGallery.NavigateUrl = Globals.NavigateURL(string.Empty, new[] { "ggid=" + ViewState["CurrentGalleryID"], "mid=" + ModuleId.ToString() });
+                lblBCGallery.NavigateUrl = Globals.NavigateURL(string.Empty, new[] { "gid=" + ViewState["CurrentGalleryID"], "mid=" + ModuleId.ToString() });
 
                 switch (myappSettings.LbNestedbackButtonPos)
                 {

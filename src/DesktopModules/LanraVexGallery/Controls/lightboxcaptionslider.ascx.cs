@@ -617,6 +617,12 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 try
                 {
+                    myappSettings.JpegQuality = rootnode.SelectSingleNode("JpegQuality").ChildNodes[0].Value.ToString();
+                }
+                catch (Exception) { myappSettings.JpegQuality = "90"; }
+
+                try
+                {
                     //Nested gallery thumb size
                     myappSettings.NGThumbHeight = rootnode.SelectSingleNode("NGThumbHeight").ChildNodes[0].Value.ToString();
                     myappSettings.NGThumbWidth = rootnode.SelectSingleNode("NGThumbWidth").ChildNodes[0].Value.ToString();
@@ -833,7 +839,7 @@ width:100%;
                     pnlNestedGalleryBack.Visible = false;
                     pnlNestedGalleryBackTop.Visible = false;
 
-                    if (myappSettings.DisplayNestedGalleries == "true" && hfNestedOpen.Value == "0")
+                    if (myappSettings.DisplayNestedGalleries == "True" && hfNestedOpen.Value == "0")
                     {
                         NestedGalleries = true;
 
@@ -844,7 +850,7 @@ width:100%;
                         pnlTGDisplay.Visible = false;
 
                         //Display All Galleries
-                        if (myappSettings.NGShowAllGalleries == "true")
+                        if (myappSettings.NGShowAllGalleries == "True")
                         {
                             LoadCategoryGalleries();
                         }
