@@ -17,6 +17,7 @@ INSERT INTO Media (MediaID, PortalID, GalleryID, Title, Description, MediaType, 
     (10, 0, 1, 'Cowbells', 'On SoundCloud', 'Web', 'v', '', '', 'https://w.soundcloud.com/player/?url=https://api.soundcloud.com/tracks/293', '', 'SOUNDCLOUD', '', 'sound.jpg', 10, ''),
     (11, 0, 2, 'Harbour', 'Boats at rest', 'Img', 'p', '', '', '/Portals/0/Gallery/Images/coast1.jpg', '', '', '', 'coast1.jpg', 1, ''),
     (12, 0, 2, 'Cliffs', 'White cliffs', 'Img', 'p', '', '', '/Portals/0/Gallery/Images/coast2.jpg', '', '', '', 'coast2.jpg', 2, ''),
+    (15, 0, 2, 'Surfing', 'Embedded video', 'Vid', 'y', '', '', '/Portals/0/Gallery/Videos/climb.mp4', '', '', '<iframe width="640" height="360" src="https://player.vimeo.com/video/76979871" frameborder="0"></iframe>', 'vimeo.jpg', 3, ''),
     (13, 0, 3, 'Old town', 'Narrow lanes', 'Img', 'p', '', '', '/Portals/0/Gallery/Images/city1.jpg', '', '', '', 'city1.jpg', 1, ''),
     (14, 0, 3, 'Market', 'Saturday market', 'Img', 'p', '', '', '/Portals/0/Gallery/Images/city2.jpg', '', '', '', 'city2.jpg', 2, '');
 INSERT INTO LocalizedText (ObjectType, ObjectID, Locale, Title, Description) VALUES

@@ -2,6 +2,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
 {
     using System;
     using System.Collections.Specialized;
+    using System.Data.Common;
     using System.Diagnostics;
     using System.IO;
     using System.Net;
@@ -46,12 +47,13 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
         /// <summary>The site's folder.</summary>
         public string Folder { get; private set; }
 
-        public string Get(string query, string userAgent = "Mozilla/5.0 (X11; Linux x86_64)", string accept = "text/html")
+        public string Get(string query, string userAgent = "Mozilla/5.0 (X11; Linux x86_64)", string accept = "text/html", string language = "en-US")
         {
             using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 client.Headers["User-Agent"] = userAgent;
                 client.Headers["Accept"] = accept;
+                client.Headers["Accept-Language"] = language;
                 return client.DownloadString(Root + query);
             }
         }
@@ -68,7 +70,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
         }
 
         /// <summary>The full postback that a click on the control whose name ends with target sends from page.</summary>
-        public string Postback(string query, string page, string target, string argument = "")
+        public string Postback(string query, string page, string target, string argument = "", bool async = false)
         {
             NameValueCollection form = new NameValueCollection();
             foreach (Match input in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]+)\"[^>]*?value=\"([^\"]*)\""))
@@ -79,9 +81,31 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             form["__EVENTARGUMENT"] = argument;
             using (WebClient client = new WebClient())
             {
+                if (async)
+                {
+                    form["ScriptManager"] = form["__EVENTTARGET"].Split('$')[0] + "$upTableGallery|" + form["__EVENTTARGET"];
+                    form["__ASYNCPOST"] = "true";
+                    client.Headers["X-MicrosoftAjax"] = "Delta=true";
+                }
                 client.Headers["User-Agent"] = "Mozilla/5.0 (X11; Linux x86_64)";
                 return Encoding.UTF8.GetString(client.UploadValues(Root + query, form));
             }
+        }
+
+        /// <summary>Sets the portal's DisableSharingButtons and restarts the site so that its cache is read anew.</summary>
+        public void DisableSharingButtons(bool disable)
+        {
+            DbProviderFactory factory = DbProviderFactories.GetFactory("Mono.Data.Sqlite");
+            using (DbConnection connection = factory.CreateConnection())
+            {
+                connection.ConnectionString = "Data Source=" + Folder + "App_Data/LanraVexGallery.db";
+                connection.Open();
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = "UPDATE GalleryPortalSettings SET DisableSharingButtons = " + (disable ? 1 : 0);
+                command.ExecuteNonQuery();
+            }
+            File.SetLastWriteTime(Folder + "web.config", DateTime.Now);
+            Thread.Sleep(1000);
         }
 
         public void Dispose()

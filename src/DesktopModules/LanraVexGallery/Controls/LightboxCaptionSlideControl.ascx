@@ -22,7 +22,7 @@
     <asp:Panel ID="pnlBreadCrumb" runat="server" CssClass="breadcrumb">
         <asp:LinkButton ID="lbBCTOPGallery" runat="server" OnClick="lbBCTOPGallery_Click" /> &gt;
         <asp:HyperLink ID="lblBCGallery" runat="server" />
-        <a href="<%= GetCurrentPageURL("") %>" class="maingallery" style="<%= ShowMainGal() ? "" : "display:none" %>"><%= strAll %></a>
+        <a href="<%= GetCurrentPageURL(GetCurrentPageQueryStrings()) %>" class="maingallery" style="<%= ShowMainGal() ? "" : "display:none" %>"><%= strAll %></a>
     </asp:Panel>
     <asp:Panel ID="pnlNestedGalleries" runat="server" CssClass="nestedgalleries">
         <asp:DataList ID="dlNestedCategory" runat="server" RepeatDirection="Horizontal" RepeatLayout="Table" OnItemCommand="dlNestedCategory_ItemCommand">
@@ -58,37 +58,37 @@
         <asp:DataList ID="dlTableGallery" runat="server" RepeatDirection="Horizontal" RepeatLayout="Table" CssClass="tablegallery"
             OnPreRender="dlTableGallery_PreRender" OnItemCreated="dlTableGallery_ItemCreated">
             <ItemTemplate>
-                <div class="galleryimage captionslide" title="<%# Server.HtmlEncode(GetDescription2(Eval("Description"))) %>">
+                <div class="galleryimage captionslide lvtooltip" title="<%# Server.HtmlEncode(GetDescription2(Eval("Description"))) %>">
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplay("Img", Eval("MediaType")) || ShowHTML5Player("Img", Eval("MediaType")) %>'>
                         <a href="<%# Eval("Lightbox") %>" class="lvlightbox" rel="<%# Eval("PicText") %><%# RelLinkSecond() %>" <%# Eval("Target") %>
                             data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" data-description="<%# Server.HtmlEncode(Eval("Description3").ToString()) %>"
                             data-download="<%# Eval("LightboximageDownload") %>" data-back="<%# Eval("LightboxNestedURL") %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                     </asp:PlaceHolder>
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplayVideoFlashMov("Web", Eval("MediaType"), Eval("Source")) || ToDisplayVideoFlashMovHtml5("Web", Eval("MediaType"), Eval("Source")) %>'>
                         <a href="<%# FixVimeo(Eval("Lightbox"), "?autoplay=1") %>" class="lvlightbox" data-type="iframe" rel="<%# Eval("PicText") %>" <%# Eval("Target") %>
                             data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" data-description="<%# Server.HtmlEncode(Eval("Description3").ToString()) %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                     </asp:PlaceHolder>
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplay("Vid", Eval("MediaType")) && !ToDisplayVideo("Vid", Eval("MediaType"), Eval("Source")) %>'>
                         <a href="#<%# Getidname() %>" class="lvlightbox" data-type="inline" <%# GetLightBoxSize(Eval("MediaType"), Eval("EmbedCode")) %> }"
                             data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" data-description="<%# Server.HtmlEncode(Eval("Description3").ToString()) %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                         <div id="<%# Getidname() %>" class="lvinline"><%# RepVidNames(Eval("MediaType"), Eval("EmbedCode")) %></div>
                     </asp:PlaceHolder>
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplayVideoFlow("Vid", Eval("MediaType"), Eval("Source"), "Flash") %>'>
                         <a href="#<%# Getidname() %>" class="lvlightbox" data-type="inline" data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                         <div id="<%# Getidname() %>" class="lvinline"><object id="player<%# Getidname2() %>" type="application/x-shockwave-flash" data="<%# MyFlashPath %>?file=<%# Eval("Lightbox") %>" <%# RepNames(Eval("MediaType"), Eval("EmbedCode")) %>"><param name="allowfullscreen" value="true" /></object></div>
                     </asp:PlaceHolder>
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplayVideoFlow("Vid", Eval("MediaType"), Eval("Source"), "Flow") %>'>
                         <a href="#<%# Getidname() %>" class="lvlightbox" data-type="inline" data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                         <div id="<%# Getidname() %>" class="lvinline"><a class="flowplayer" id="player<%# Getidname2() %>" href="<%# Eval("Lightbox") %>" <%# RepNamesFlow(Eval("MediaType"), Eval("EmbedCode")) %>"></a></div>
                     </asp:PlaceHolder>
                     <asp:PlaceHolder runat="server" Visible='<%# ToDisplayHtml5Video("movflv", Eval("MediaType"), Eval("Source")) %>'>
                         <a href="#<%# Getidname() %>" class="lvlightbox" data-type="inline" data-title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>">
-                            <img class="lvtooltip" src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
+                            <img src="<%# Eval("ImageLink") %>" alt="<%# Server.HtmlEncode(Eval("Thumb").ToString()) %>" title="<%# Server.HtmlEncode(Eval("Title").ToString()) %>" /></a>
                         <div id="<%# Getidname() %>" class="lvinline"><video id="player<%# Getidname2() %>" src="<%# Eval("Lightbox") %>" controls="controls" width="640"></video></div>
                     </asp:PlaceHolder>
                     <div class="<%# Eval("ShowTitles") %> caption">

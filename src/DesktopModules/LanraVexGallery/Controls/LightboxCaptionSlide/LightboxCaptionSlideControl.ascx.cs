@@ -791,7 +791,8 @@ namespace LanraVex.Modules.LanraVexGallery
 
         {
 
-            returnThing = ec.Substring(ec.IndexOf(@"width=""") + 6);
+            returnThing = ec.Substring(ec.IndexOf(@"width=""") + 7);
+            returnThing = returnThing.Substring(0, returnThing.IndexOf(@""""));
 
             if (returnThing.Contains("%"))
 
@@ -828,7 +829,8 @@ namespace LanraVex.Modules.LanraVexGallery
 
         {
 
-            returnThing = ec.Substring(ec.IndexOf(@"height=""") + 7);
+            returnThing = ec.Substring(ec.IndexOf(@"height=""") + 8);
+            returnThing = returnThing.Substring(0, returnThing.IndexOf(@""""));
 
         }
 
@@ -1122,7 +1124,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
 
-            if (myappSettings.InfoButton == "true")
+            if (myappSettings.InfoButton == "0")
             {
                 string description2 = description1.Replace(Environment.NewLine, string.Empty);
 

@@ -5,7 +5,7 @@ function lvBehavior() {
     }
     jQuery('[data-tooltips=true]').each(function () {
         var gallery = jQuery(this), position = (gallery.data('tooltip-position') || 'top').split(' ')[0];
-        gallery.find('img.lvtooltip').not('.tooltipstered').tooltipster({
+        gallery.find('.lvtooltip').not('.tooltipstered').tooltipster({
             side: position,
             theme: 'tooltipster-' + (gallery.data('tooltip-theme') || 'default').toLowerCase(),
             animationDuration: (parseFloat(gallery.data('tooltip-speed')) || 0.3) * 1000
