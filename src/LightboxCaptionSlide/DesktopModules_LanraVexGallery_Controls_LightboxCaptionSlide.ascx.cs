@@ -390,7 +390,10 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             this.gvTGPagination.PageIndex = e.NewPageIndex;
             // Mono's GridView raises PageIndexChanged only when it is bound through DataSourceID
-            if (Type.GetType("Mono.Runtime") != null) GridView1_PageIndexChanged(sender, e);
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                GridView1_PageIndexChanged(sender, e);
+            }
         }
 
         protected void UpdatePanel_Unload(object sender, EventArgs e)
