@@ -9,8 +9,11 @@
     // The DNN host's part: tab N shows module N (portal 0) as DNN would load it, on every request.
     protected void Page_Init(object sender, EventArgs e)
     {
-        int tabId = 1;
-        int.TryParse(Request.QueryString["tabid"], out tabId);
+        int tabId;
+        if (!int.TryParse(Request.QueryString["tabid"], out tabId))
+        {
+            tabId = 1;
+        }
         Context.Items["PortalSettings"] = new PortalSettings { PortalId = 0, ActiveTabId = tabId, HomeDirectory = "/Portals/0/" };
         Context.Items["UserInfo"] = SignIn(Request["user"]);
         var module = (PortalModuleBase)LoadControl("~/DesktopModules/LanraVexGallery/Controls/LightboxCaptionSlideControl.ascx");

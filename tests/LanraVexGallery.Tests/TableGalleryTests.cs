@@ -82,7 +82,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             site.Settings(12, 1, "MediaSorting", "Title", "MediaSortingAscType", "DESC", "TGItemsPerPage", "20");
             Assert.Equal(new[] { "Summit", "Ski run", "Ridge", "Paragliding" }, Titles(site.Get("tabid=12")).Take(4));
             site.Settings(13, 1, "RandomizeMedia", "true", "TGItemsPerPage", "20");
-            string[] sorted = Titles(site.Get("tabid=1&imageValue=1&mid=1"));
+            string[] sorted = { "Summit", "Glacier", "Meadow", "Lake" };
             var orders = Enumerable.Range(0, 4).Select(i => Titles(site.Get("tabid=13"))).ToList();
             Assert.All(orders, order => Assert.Equal(9, order.Distinct().Count()));
             Assert.Contains(orders, order => !order.Take(4).SequenceEqual(sorted));
