@@ -34,6 +34,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             Assert.Contains("src=\"/Portals/0/LanraVexGallery1/LightboxCaptionSlide/thumb1alps1.jpg\"", page);
             Assert.Contains("class=\"infocaption caption\"", page);
             Assert.Contains("<div class=\"captiondescription\">The summit at dawn</div>", page);
+            Assert.Contains("<a class=\"captiontitle lvlightbox\" href=\"/Portals/0/Gallery/Images/alps1.jpg\" rel=\"groupcp1\"", page);
             Assert.Contains("class=\"downloadlink\" href=\"/DesktopModules/LanraVexGallery/DownloadMediaController.aspx?q=", page);
             Assert.Matches("gallerytitle\">Alps<", page);
             Assert.Matches("gallerydescription\">Mountains and a few videos<", page);

@@ -93,7 +93,7 @@
                     </asp:PlaceHolder>
                     <div class="<%# Eval("ShowTitles") %> caption">
                         <asp:PlaceHolder runat="server" Visible='<%# (bool)Eval("showMediaTitle") %>'>
-                            <a class="captiontitle" href="<%# Eval("Lightbox") %>" rel="<%# RelLink2(Eval("ItemId")) %>" <%# Eval("Target") %>><%# Server.HtmlEncode(Eval("Title").ToString()) %></a>
+                            <a class="captiontitle lvlightbox" href="<%# Eval("Lightbox") %>" rel="<%# RelLink2(Eval("ItemId")) %>" <%# Eval("Target") %>><%# Server.HtmlEncode(Eval("Title").ToString()) %></a>
                         </asp:PlaceHolder>
                         <asp:PlaceHolder runat="server" Visible='<%# (bool)Eval("ShowDescriptions") %>'>
                             <div class="captiondescription"><%# GetDescription(Eval("ShowDescription")) %></div>

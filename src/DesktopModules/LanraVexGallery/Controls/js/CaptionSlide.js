@@ -7,7 +7,13 @@ function registerPM() {
         caption.css({ bottom: -caption.outerHeight() });
         item.off('.captionslide')
             .on('mouseenter.captionslide', function () { caption.stop().animate({ bottom: 0 }, speed); })
-            .on('mouseleave.captionslide', function () { caption.stop().animate({ bottom: -caption.outerHeight() }, speed); });
+            .on('mouseleave.captionslide', function () { caption.stop().animate({ bottom: -caption.outerHeight() }, speed); })
+            .on('click.captionslide', '.caption', function (e) {
+                /* a click on the caption, outside its links, opens the item as a click on its thumbnail does */
+                if (!jQuery(e.target).closest('a, iframe').length) {
+                    item.children('a.lvlightbox').each(function () { this.click(); });
+                }
+            });
     });
     if (window.lvBehavior) {
         lvBehavior();

@@ -31,7 +31,8 @@
 
     function show(i) {
         index = (i + list.length) % list.length;
-        var link = $(list[index]), box = overlay(), content = box.find('.lvlb-content').empty();
+        /* a caption's title shows its item as the item's thumbnail link does */
+        var link = $(list[index]).closest('.captionslide').children('a.lvlightbox').add(list[index]).first(), box = overlay(), content = box.find('.lvlb-content').empty();
         var gallery = link.closest('[data-lightbox-title]'), href = link.attr('href');
         if (link.data('type') === 'iframe') {
             content.append($('<iframe frameborder="0" allowfullscreen="allowfullscreen"></iframe>').attr('src', href));
