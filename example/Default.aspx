@@ -68,6 +68,7 @@
     <div id="twitterjs" runat="server"></div>
     <form id="Form" runat="server">
         <asp:ScriptManager ID="ScriptManager" runat="server" />
+        <asp:PlaceHolder ID="MessagePlaceHolder" runat="server" />
         <asp:PlaceHolder ID="ContentPane" runat="server" />
     </form>
 </body>

@@ -256,7 +256,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 if (PortalSecurity.IsInRoles(strDisplayApproveRoles) || UserInfo.IsInRole(PortalSettings.AdministratorRoleName))
                 {
                     hlApproveMedia.Visible = true;
-                    hlApproveMedia.HRef = LanraVex.Modules.LanraVexGallery.Common.General.GetNoSkinUrl(TabId, ModuleId, "LinkCtl", new List<string> { "mid/" + ModuleId.ToString(), "CatID/" + ModuleId.ToString(), "LinkCtl/" + this.ViewState["OpenedGalleryID"] });
+                    hlApproveMedia.HRef = LanraVex.Modules.LanraVexGallery.Common.General.GetNoSkinUrl(TabId, ModuleId, "LinkCtl", new List<string> { "mid/" + ModuleId.ToString(), "CatID/" + this.ViewState["OpenedGalleryID"], "LinkCtl/" + ModuleId.ToString() });
                 }
 
                 dsApproveTable.Dispose();

@@ -1,4 +1,4 @@
-// Stand-in for DotNetNuke's URL, host, AJAX and localization helpers. URLs lead to the example host page, Default.aspx?tabid=N.
+// Stand-in for DotNetNuke's URL, host, AJAX, localization and exception helpers. URLs lead to the example host page, Default.aspx?tabid=N.
 namespace DotNetNuke.Common
 {
     using System.Linq;
@@ -135,6 +135,24 @@ namespace DotNetNuke.Services.Localization
         public static int ActiveLanguagesByPortalID(int portalId)
         {
             return (ConfigurationManager.AppSettings["ActiveLanguages"] ?? SystemLocale).Split(',').Length;
+        }
+    }
+}
+
+namespace DotNetNuke.Services.Exceptions
+{
+    using System;
+    using System.Web.UI;
+
+    public class Exceptions
+    {
+        /// <summary>A module that failed to load: the error goes to the server's error output, and the host page's
+        /// MessagePlaceHolder shows a message in the module's place.</summary>
+        public static void ProcessModuleLoadException(Control ctrl, Exception exc)
+        {
+            Console.Error.WriteLine(exc);
+            ctrl.Visible = false;
+            ctrl.Page.FindControl("MessagePlaceHolder").Controls.Add(new LiteralControl("<div class=\"dnnFormMessage dnnFormWarning\">Error: the module is currently unavailable.</div>"));
         }
     }
 }

@@ -129,7 +129,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             string query = "tabid=2" + user;
             string opened = site.Postback(query, site.Postback(query, site.Get(query), "btnBack"), "lbGalDetail");
             Assert.Equal(upload, opened.Contains("hlUploadQuerstr\" class=\"uploadlink\" href=\"/Default.aspx?tabid=2&amp;/mid/2/linkcontrol/2/CatID/1\""));
-            Assert.Equal(approve, opened.Contains("hlApproveMedia\" class=\"approvelink\" href=\"/Default.aspx?tabid=2&amp;ctl=LinkCtl&amp;mid=2&amp;CatID=2&amp;LinkCtl=1&amp;popUp=true\""));
+            Assert.Equal(approve, opened.Contains("hlApproveMedia\" class=\"approvelink\" href=\"/Default.aspx?tabid=2&amp;ctl=LinkCtl&amp;mid=2&amp;CatID=1&amp;LinkCtl=2&amp;popUp=true\""));
         }
     }
 }

@@ -103,7 +103,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
             Assert.Contains(Controls + "css/html.css", phone);
             Assert.Contains(Controls + "vendor/html/js/NGFrontErnt.js", phone);
             Assert.Contains("data-title=\"Summit\"", phone);
-            Assert.Contains("jquery.mobile.custom.js", site.Get("tabid=1", "Mozilla/5.0 (Linux; device) Gecko"));
+            Assert.Contains("src=\"https://cms.school.example/Portals/0/LanraVexgallery/jquery.mobile.custom.js\"", site.Get("tabid=1", "Mozilla/5.0 (Linux; device) Gecko"));
             Assert.DoesNotContain("jquery.mobile.custom.js", site.Get("tabid=1"));
         }
 

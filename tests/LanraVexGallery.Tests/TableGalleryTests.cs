@@ -78,6 +78,15 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
         }
 
         [Fact]
+        public void ALoadFailureShowsTheHostMessageInPlaceOfTheGallery()
+        {
+            site.Settings(17, 1, "GalleryID", null);
+            string page = site.Get("tabid=17");
+            Assert.Contains("Error: the module is currently unavailable.", page);
+            Assert.DoesNotContain("upTableGallery", page);
+        }
+
+        [Fact]
         public void MediaAreSortedByTheSettingOrShuffled()
         {
             site.Settings(12, 1, "MediaSorting", "Title", "MediaSortingAscType", "DESC", "TGItemsPerPage", "20");

@@ -113,7 +113,7 @@ namespace LanraVex.Modules.LanraVexGallery.Common
         /// <summary>The URL of a module control shown without the page's skin.</summary>
         public static string GetNoSkinUrl(int tabId, int moduleId, string controlKey, List<string> parameters)
         {
-            return Globals.NavigateURL(tabId, controlKey, parameters.Select(p => p.Replace('/', '=')).Concat(new[] { "popUp=true" }).ToArray());
+            return Globals.NavigateURL(tabId, controlKey, new[] { "mid=" + moduleId }.Concat(parameters.Select(p => p.Replace('/', '='))).Concat(new[] { "popUp=true" }).Distinct().ToArray());
         }
     }
 

@@ -13,6 +13,7 @@ using DotNetNuke.Entities.Modules;
 using DotNetNuke.Security;
 using DotNetNuke.Services.Localization;
 using DotNetNuke.Services;
+using DotNetNuke.Services.Exceptions;
 using DotNetNuke.Entities.Users;
 using DotNetNuke.Entities.Host;
 using System.Threading;
@@ -30,11 +31,11 @@ namespace LanraVex.Modules.LanraVexGallery
                 // Check to see if it is a request from IE 10 or a mobile device
                 HttpBrowserCapabilities browser = Request.Browser;
                 if ((browser.Type.ToLower() == "ie10".ToLower() && browser.MajorVersion == 10) ||
-                Regex.IsMatch(Request.UserAgent, @"device|WPDesktop"))
+                Regex.IsMatch(Request.UserAgent ?? "", @"device|WPDesktop"))
                 {
                     HtmlGenericControl htmlModuleHead = (HtmlGenericControl)Page.FindControl("twitterjs");
                     Literal litok = new Literal();
-                    litok.Text = "<script type=\"text/javascript\" class=\"include\" src=\"http://cms.school.example/Portals/0/LanraVexgallery/jquery.mobile.custom.js\"></script>";
+                    litok.Text = "<script type=\"text/javascript\" class=\"include\" src=\"https://cms.school.example/Portals/0/LanraVexgallery/jquery.mobile.custom.js\"></script>";
 
                     if (htmlModuleHead != null)
                     {
@@ -81,10 +82,10 @@ namespace LanraVex.Modules.LanraVexGallery
                 HostPath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.ServerVariables["HTTP_HOST"].ToString();
 
                 //Stream videos on iPhone/iPad
-                if (Request.UserAgent.ToLowerInvariant().Contains("ipad") ||
-                    Request.UserAgent.ToLowerInvariant().Contains("iphone") ||
-                    Request.UserAgent.ToLowerInvariant().Contains("ipod") ||
-                    Request.UserAgent.ToLowerInvariant().Contains("android"))
+                if ((Request.UserAgent ?? "").ToLowerInvariant().Contains("ipad") ||
+                    (Request.UserAgent ?? "").ToLowerInvariant().Contains("iphone") ||
+                    (Request.UserAgent ?? "").ToLowerInvariant().Contains("ipod") ||
+                    (Request.UserAgent ?? "").ToLowerInvariant().Contains("android"))
                 {
                     isHTML5 = true;
                 }
@@ -737,7 +738,7 @@ namespace LanraVex.Modules.LanraVexGallery
                         myappSettings.InfoButton = "false";
                     }
 
-                    if (PlayOnLoad == "On")
+                    if (PlayOnLoad == "on")
                     {
                         PlayOnLoad = "0";
                     }
@@ -773,7 +774,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
                     LightboxFullscreenTheme = myappSettings.LightboxFullscreenTheme.Substring(0, myappSettings.LightboxFullscreenTheme.LastIndexOf('.'));
 
-                    if (LightBoxSlideShow == "On")
+                    if (LightBoxSlideShow == "on")
                     {
                         LightBoxSlideShow = myappSettings.LightBoxSlideShowInterval;
                     }
@@ -912,8 +913,9 @@ width:100%;
                     upTableGallery.Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                Exceptions.ProcessModuleLoadException(this, exc);
             }
         }
 

@@ -161,7 +161,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
                             }
 
-                            Bitmap picForResize = new Bitmap(Server.MapPath(GalDS.Tables[0].Rows[0].ItemArray[NormalImg].ToString()));
+                            using (Bitmap picForResize = new Bitmap(Server.MapPath(GalDS.Tables[0].Rows[0].ItemArray[NormalImg].ToString())))
 
                             if (myappSettings.NGGalResizeProportionally == "True")
 
@@ -270,8 +270,6 @@ namespace LanraVex.Modules.LanraVexGallery
                                 }
 
                             }
-
-                            picForResize.Dispose();
 
                         }
 
@@ -1241,7 +1239,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
 
-            Random rnd = new Random();
+            Random rnd = new Random(Guid.NewGuid().GetHashCode());
 
 
 
