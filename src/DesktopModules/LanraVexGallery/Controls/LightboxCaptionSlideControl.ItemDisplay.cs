@@ -101,7 +101,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 {
 
-                    if (isExtendedLayout)
+                    if (isWebpSupported)
 
                     {
 
@@ -1028,13 +1028,13 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"width=""") + 7);
 
-                string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
                 decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"height=""") + 8);
 
-                string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
-                returnThing = @"rel=""{ width:" + heightfin + @", height:" + widthfin;
+                returnThing = @"rel=""{ width:" + widthfin + @", height:" + heightfin;
 
             }
 
@@ -1042,13 +1042,13 @@ namespace LanraVex.Modules.LanraVexGallery
             {
                 decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"width=""") + 7);
 
-                string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
                 decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"height=""") + 8);
 
-                string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
-                returnThing = @"rel=""{ width:" + heightfin + @", height:" + widthfin;
+                returnThing = @"rel=""{ width:" + widthfin + @", height:" + heightfin;
 
             }
 
@@ -1062,13 +1062,13 @@ namespace LanraVex.Modules.LanraVexGallery
 
                     decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"width=""") + 7);
 
-                    string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                    string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
                     decodedEmbed = decodedEmbed.Substring(decodedEmbed.IndexOf(@"height=""") + 8);
 
-                    string widthfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
+                    string heightfin = decodedEmbed.Substring(0, decodedEmbed.IndexOf(@""""));
 
-                    returnThing = @"rel=""{ width:" + heightfin + @", height:" + widthfin;
+                    returnThing = @"rel=""{ width:" + widthfin + @", height:" + heightfin;
 
                 }
 
@@ -1183,7 +1183,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
         {
 
-            if (procitano == false)
+            if (idnameGenerated == false)
 
             {
 
@@ -1211,19 +1211,19 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 }
 
-                SomeCounter++;
+                IdnameCounter++;
 
-                ViewState["idname"] = builder.ToString() + SomeCounter.ToString();
+                ViewState["idname"] = builder.ToString() + IdnameCounter.ToString();
 
-                procitano = true;
+                idnameGenerated = true;
 
-                return builder.ToString() + SomeCounter.ToString();
+                return builder.ToString() + IdnameCounter.ToString();
 
             }
 
             else
 
-                procitano = false;
+                idnameGenerated = false;
 
             return ViewState["idname"] as string;
 

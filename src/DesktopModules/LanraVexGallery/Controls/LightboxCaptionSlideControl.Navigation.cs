@@ -38,7 +38,7 @@ namespace LanraVex.Modules.LanraVexGallery
     {
         bool IsAdmin = false;
 
-                  protected void GridView1_PageIndexChanged(object sender, EventArgs e)
+                  protected void gvTGPagination_PageIndexChanged(object sender, EventArgs e)
                   {
                         try
                         {
@@ -90,7 +90,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
         public string ShowDownloadLinkLightbox = "False";
 
-        public int SomeCounter = 10;
+        public int IdnameCounter = 10;
         public int NGCategoryItems = 100;
         public int NGColumns = 2;
 
@@ -392,7 +392,7 @@ namespace LanraVex.Modules.LanraVexGallery
             // Mono's GridView raises PageIndexChanged only when it is bound through DataSourceID
             if (Type.GetType("Mono.Runtime") != null)
             {
-                GridView1_PageIndexChanged(sender, e);
+                gvTGPagination_PageIndexChanged(sender, e);
             }
         }
 

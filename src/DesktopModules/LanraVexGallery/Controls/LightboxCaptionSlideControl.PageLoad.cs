@@ -212,11 +212,11 @@ namespace LanraVex.Modules.LanraVexGallery
                     if (myappSettings.EnableWebpImages == "true"
                         && Request.AcceptTypes.Contains("image/webp"))
                     {
-                        isExtendedLayout = true;
+                        isWebpSupported = true;
                     }
                 }
 
-                if (isExtendedLayout)
+                if (isWebpSupported)
                 {
                     ViewState["WebpSupported"] = "true";
                 }
@@ -224,7 +224,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 if (!string.IsNullOrEmpty(ViewState["WebpSupported"] as string)
                     && ViewState["WebpSupported"].ToString() == "true")
                 {
-                    isExtendedLayout = true;
+                    isWebpSupported = true;
                 }
 
                 if (rootnode.SelectSingleNode("NGGalResizeProportionally") != null && rootnode.SelectSingleNode("NGGalResizeProportionally").HasChildNodes)
@@ -748,9 +748,9 @@ namespace LanraVex.Modules.LanraVexGallery
 
                     string[] AllowedRole = myappSettings.DownloadRoles.Split(';');
 
-                    foreach (string riga in AllowedRole)
+                    foreach (string role in AllowedRole)
                     {
-                        if (this.UserInfo.IsInRole(riga)) { ShowDownLoadLink = true; }
+                        if (this.UserInfo.IsInRole(role)) { ShowDownLoadLink = true; }
                     }
 
                     if (this.UserId == -1 && myappSettings.DownloadRoles.Contains("Unauthenticated Users"))
@@ -900,7 +900,7 @@ width:100%;
                                     gvTGPagination.PageIndex = getIndex;
                                 };
 
-                                GridView1_PageIndexChanged(new object(), new System.EventArgs());
+                                gvTGPagination_PageIndexChanged(new object(), new System.EventArgs());
 
                             };
 

@@ -140,7 +140,7 @@ namespace LanraVex.Modules.LanraVexGallery
         }
 
         protected string CSSFile = "";
-        private bool isExtendedLayout;
+        private bool isWebpSupported;
 
         protected string GetFacbookIframeLikeButton(object oPictureID)
         {
@@ -195,7 +195,7 @@ namespace LanraVex.Modules.LanraVexGallery
             string home = "";
             if (ViewerThumb != null && ViewerThumb != DBNull.Value)
             {
-                if (isExtendedLayout)
+                if (isWebpSupported)
                 {
                     retval = PortalSettings.HomeDirectory.ToString() + "LanraVexGallery" + ModuleId.ToString() + "/" + myappSettings.DisplayType + "/thumb" + pictureId.ToString() + Path.GetFileNameWithoutExtension(ViewerThumb.ToString()) + ".png";
                 }
@@ -324,7 +324,7 @@ namespace LanraVex.Modules.LanraVexGallery
         public string HostPath;
 
 
-        public bool procitano;
+        public bool idnameGenerated;
         public bool isHTML5;
         private bool isInitialized;
         public bool loadAudioJS;

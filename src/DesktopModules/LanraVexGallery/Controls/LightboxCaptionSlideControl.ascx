@@ -109,7 +109,7 @@
         </asp:DataList>
         <asp:GridView ID="gvTGPagination" runat="server" AllowPaging="true" AutoGenerateColumns="false" ShowHeader="false"
             CssClass="pager" RowStyle-CssClass="pagerrow" OnPreRender="gvTGPagination_PreRender"
-            OnPageIndexChanging="gvTGPagination_PageIndexChanging" OnPageIndexChanged="GridView1_PageIndexChanged">
+            OnPageIndexChanging="gvTGPagination_PageIndexChanging" OnPageIndexChanged="gvTGPagination_PageIndexChanged">
             <Columns><asp:TemplateField /></Columns>
         </asp:GridView>
         <div class="prevnext">

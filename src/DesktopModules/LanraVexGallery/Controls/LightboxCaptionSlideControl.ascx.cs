@@ -362,12 +362,12 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             try
             {
-                string intCurrentPageIndex = ViewState["CUrrentPageIndex"] as string;
+                string strCurrentPageIndex = ViewState["CUrrentPageIndex"] as string;
 
                 objPageSource.DataSource = dsImages.Tables[0].DefaultView;
                 objPageSource.AllowPaging = true;
                 objPageSource.PageSize = int.Parse(myappSettings.TGItemsPerPage);
-                objPageSource.CurrentPageIndex = int.Parse(intCurrentPageIndex) + 1;
+                objPageSource.CurrentPageIndex = int.Parse(strCurrentPageIndex) + 1;
                 ViewState["CUrrentPageIndex"] = objPageSource.CurrentPageIndex.ToString();
                 dlTableGallery.DataSource = objPageSource;
                 dlTableGallery.RepeatColumns = int.Parse(myappSettings.TGColumns);
@@ -386,14 +386,14 @@ namespace LanraVex.Modules.LanraVexGallery
         {
             try
             {
-                string intCurrentPageIndex = ViewState["CUrrentPageIndex"] as string;
+                string strCurrentPageIndex = ViewState["CUrrentPageIndex"] as string;
 
                 objPageSource.DataSource = dsImages.Tables[0].DefaultView;
                 objPageSource.PageSize = int.Parse(myappSettings.TGItemsPerPage);
                 objPageSource.CurrentPageIndex = 0;
-                if (int.Parse(intCurrentPageIndex) > 0)
+                if (int.Parse(strCurrentPageIndex) > 0)
                 {
-                    objPageSource.CurrentPageIndex = int.Parse(intCurrentPageIndex) - 1;
+                    objPageSource.CurrentPageIndex = int.Parse(strCurrentPageIndex) - 1;
                 }
                 ViewState["CUrrentPageIndex"] = objPageSource.CurrentPageIndex.ToString();
                 dlTableGallery.DataSource = objPageSource;
