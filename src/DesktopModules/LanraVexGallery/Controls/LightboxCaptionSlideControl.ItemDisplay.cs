@@ -93,9 +93,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
             {
 
-                DataSet GalDS = new DataSet();
-
-                GalDS = DataAcess.GetImagesFromGalleryTop1(PortalId, int.Parse(objGalleryID.ToString()));
+                DataSet GalDS = DataAcess.GetImagesFromGalleryTop1(PortalId, int.Parse(objGalleryID.ToString()));
 
                 try
 
@@ -150,8 +148,6 @@ namespace LanraVex.Modules.LanraVexGallery
                         {
 
                             int NormalImg = 9;
-
-                            string mov = GalDS.Tables[0].Rows[0].ItemArray[9].ToString();
 
                             if (GalDS.Tables[0].Rows[0].ItemArray[11].ToString() == "VIMEO")
 
@@ -691,8 +687,6 @@ namespace LanraVex.Modules.LanraVexGallery
 
          string vt = vidType.ToString();
 
-         string ec = embedCode.ToString();
-
          string heightfin = GetVideoHeight(vidType, embedCode);
 
          string widthfin = GetVideoWidth(vidType, embedCode);
@@ -728,8 +722,6 @@ namespace LanraVex.Modules.LanraVexGallery
          string returnThing = "";
 
          string vt = vidType.ToString();
-
-         string ec = embedCode.ToString();
 
          string heightfin = GetVideoHeight(vidType, embedCode);
 
@@ -1253,8 +1245,6 @@ namespace LanraVex.Modules.LanraVexGallery
 
         {
 
-            bool myReturn = false;
-
             if ((string)Settings[DataAcess.LanraVexGallerySetting.ShowAudit.ToString()] == "True")
 
             {
@@ -1263,7 +1253,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
             }
 
-            return myReturn;
+            return false;
 
         }
 

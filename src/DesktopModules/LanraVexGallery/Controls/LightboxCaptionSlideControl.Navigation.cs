@@ -108,7 +108,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 var SecQS = "";
                 foreach (string item in Request.QueryString.Keys)
                 {
-                    if (item != null && !StringHelpers.IsXSSAttack((string)item))
+                    if (item != null && !StringHelpers.IsXSSAttack(item))
                     {
                         if (item.ToLowerInvariant() != "ctl" && item.ToLowerInvariant() != "mid" && item.ToLowerInvariant() != "action" && item.ToLowerInvariant() != "callback" && item.ToLowerInvariant() != " ")
                         {
@@ -145,7 +145,7 @@ namespace LanraVex.Modules.LanraVexGallery
             {
                 
 
-                var strGalleryToShow = myappSettings.NGGalleriesToShow.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries); ;
+                var strGalleryToShow = myappSettings.NGGalleriesToShow.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 var strGalleryToShowFinal = "(";
                 foreach (var strTemp in strGalleryToShow)
                 {
@@ -180,12 +180,11 @@ namespace LanraVex.Modules.LanraVexGallery
 
 
 
-                var intcat = 0;
-                intcat = DataAcess.SelectCategoryId(PortalId, int.Parse((string)this.ViewState["CurrentlyShownGalleryID"]));
+                var intcat = DataAcess.SelectCategoryId(PortalId, int.Parse((string)this.ViewState["CurrentlyShownGalleryID"]));
 
                 var dstemp = DataAcess.SelectLocalizedCategoryTitleDescription(PortalId, intcat, localecode);
 
-                lbBCTOPGallery.Text = dstemp.Tables[0].Rows[0].ItemArray[1].ToString(); ;
+                lbBCTOPGallery.Text = dstemp.Tables[0].Rows[0].ItemArray[1].ToString();
                 lblBCGallery.Text = "";
 
                 pnlNestedGalleries.Visible = true;
@@ -206,8 +205,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 this.ViewState["Category"] = hfGalleryID.Value;
                 hfNestedOpen.Value = hfGalleryID.Value;
 
-                var dsedittable = new DataSet();
-                dsedittable = DataAcess.GetUploadRoles(PortalId, ModuleId);
+                var dsedittable = DataAcess.GetUploadRoles(PortalId, ModuleId);
                 var strDisplayEditRoles = "";
                 foreach (DataRow drDataEdit in dsedittable.Tables[0].Rows)
                 {
@@ -245,8 +243,7 @@ namespace LanraVex.Modules.LanraVexGallery
             if (myappSettings.ApproveMedia == "True")
             {
 
-                var dsApproveTable = new DataSet();
-                dsApproveTable = DataAcess.GetApproveRoles(ModuleId);
+                var dsApproveTable = DataAcess.GetApproveRoles(ModuleId);
                 var strDisplayApproveRoles = "";
                 foreach (DataRow drDataEdit in dsApproveTable.Tables[0].Rows)
                 {
@@ -281,7 +278,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 var SecQS = "";
                 foreach (string item in Request.QueryString.Keys)
                 {
-                    if (item != null && !StringHelpers.IsXSSAttack((string)item))
+                    if (item != null && !StringHelpers.IsXSSAttack(item))
                     {
                         if (item.ToLowerInvariant() != "ctl" && item.ToLowerInvariant() != "mid" && item.ToLowerInvariant() != "action" && item.ToLowerInvariant() != "callback")
                         {
@@ -316,9 +313,7 @@ namespace LanraVex.Modules.LanraVexGallery
             else
             {
 
-                var dsbind = new DataSet();
-
-                var strGalleryToShow = myappSettings.NGGalleriesToShow.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries); ;
+                var strGalleryToShow = myappSettings.NGGalleriesToShow.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 var strGalleryToShowFinal = "(";
                 foreach (var strTemp in strGalleryToShow)
                 {
@@ -327,7 +322,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 strGalleryToShowFinal = strGalleryToShowFinal.Substring(0, strGalleryToShowFinal.Length - 1);
 
 
-                dsbind = DataAcess.SelectGalleryListWithPermissions(PortalId, ModuleId, strGalleryToShowFinal, myappSettings.NestedSorting,myappSettings.NestedSortingAscType,UserId, localecode);
+                var dsbind = DataAcess.SelectGalleryListWithPermissions(PortalId, ModuleId, strGalleryToShowFinal, myappSettings.NestedSorting,myappSettings.NestedSortingAscType,UserId, localecode);
 
 
                 dlNestedCategory.RepeatColumns = NGColumns;

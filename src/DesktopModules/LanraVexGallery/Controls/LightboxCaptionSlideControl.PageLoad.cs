@@ -30,7 +30,7 @@ namespace LanraVex.Modules.LanraVexGallery
             {
                 // Check to see if it is a request from IE 10 or a mobile device
                 HttpBrowserCapabilities browser = Request.Browser;
-                if ((browser.Type.ToLower() == "ie10".ToLower() && browser.MajorVersion == 10) ||
+                if ((browser.Type.ToLower() == "ie10" && browser.MajorVersion == 10) ||
                 Regex.IsMatch(Request.UserAgent ?? "", @"device|WPDesktop"))
                 {
                     HtmlGenericControl htmlModuleHead = (HtmlGenericControl)Page.FindControl("twitterjs");
@@ -887,10 +887,10 @@ width:100%;
 
                             if (rowNumber != -1 && gvTGPagination.Visible)
                             {
-                                decimal myCalc = (decimal)rowNumber / (decimal)myItemsPerPage;
+                                decimal myCalc = (decimal)rowNumber / myItemsPerPage;
                                 int getIndex = System.Convert.ToInt32(Decimal.Truncate(myCalc));
 
-                                if ((decimal)getIndex == myCalc)
+                                if (getIndex == myCalc)
                                 {
                                     getIndex--;
                                     gvTGPagination.PageIndex = getIndex;

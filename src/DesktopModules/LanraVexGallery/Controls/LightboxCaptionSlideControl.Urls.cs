@@ -87,9 +87,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
                 sURL = sURL + "backlink=standard&backlinkid=" + iPictureID.ToString() + "&mid=" + ModuleId.ToString() ;
                 string[] parms = sURL.Split("&".ToCharArray(),StringSplitOptions.RemoveEmptyEntries);
-                string retval = DotNetNuke.Common.Globals.NavigateURL("", parms);
-
-                return retval;
+                return DotNetNuke.Common.Globals.NavigateURL("", parms);
         }
 
         protected string GetCurrentPageQueryStrings()
@@ -149,9 +147,8 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     int iPictureID = Convert.ToInt32(oPictureID);
                     sResults = @"<iframe #NOREFERER# src=""http://www.facebook.com/plugins/like.php?href=#URL#&amp;layout=button_count&amp;show_faces=false&amp;width=500&amp;action=like&amp;colorscheme=light"" scrolling=""no"" frameborder=""0"" style=""border:none; overflow:hidden; width:500px; height:22px;"" allowTransparency=""true""></iframe>";
-                    string myurl = GetMediaURLBackLink(oPictureID);
-                    myurl = Server.UrlEncode(myurl);
-                    string final = myurl;
+                    string final = GetMediaURLBackLink(oPictureID);
+                    final = Server.UrlEncode(final);
                     final = final + Server.UrlEncode(@"&ctl=NormalMediaView&mi=" + this.ModuleId.ToString() + @"&mid=" + iPictureID.ToString() + @"&mt=video");
                     sResults = sResults.Replace("#URL#", final);
                 }
@@ -166,8 +163,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     int iPictureID = Convert.ToInt32(oPictureID);
                     sResults = @"<div class=""g-plusone"" style=""float:left;margin:4px;margin-top:7px;"" data-size=""medium""  data-href=""#URL#""></div>";
-                    string myurl = GetMediaURLBackLink(oPictureID);
-                    string final = myurl;
+                    string final = GetMediaURLBackLink(oPictureID);
                     final = final + @"&ctl=NormalMediaView&mi=" + this.ModuleId.ToString() + @"&mid=" + iPictureID.ToString() + @"&mt=video";
                     sResults = sResults.Replace("#URL#", HttpUtility.HtmlAttributeEncode(final));
                 }
@@ -181,8 +177,7 @@ namespace LanraVex.Modules.LanraVexGallery
                 {
                     int iPictureID = Convert.ToInt32(oPictureID);
                     sResults = @"<a lang=""#LOCALE#"" href=""https://twitter.com/share#TRACK#"" class=""twitter-share-button"" data-url=""#URL#"" data-counturl=""#URL#"">Tweet</a>";
-                    string myurl = GetMediaURLBackLink(oPictureID);
-                    string final = myurl;
+                    string final = GetMediaURLBackLink(oPictureID);
                     final = final + @"&ctl=NormalMediaView&mi=" + this.ModuleId.ToString() + @"&mid=" + iPictureID.ToString() + @"&mt=video";
                     sResults = sResults.Replace("#URL#", HttpUtility.HtmlAttributeEncode(final));
                 }
@@ -295,8 +290,7 @@ namespace LanraVex.Modules.LanraVexGallery
         protected string NestedGalleryLink(object objGalleryID)
         {
             string[] parms = new string[] { "&lbnestedgal=" + objGalleryID.ToString(), "&mid="+ this.ModuleId.ToString()};
-            string retval = DotNetNuke.Common.Globals.NavigateURL("", parms);
-            return  retval;
+            return DotNetNuke.Common.Globals.NavigateURL("", parms);
         }
         public string MyFlashPath;
         public string CurrentPageQueryStrings;
