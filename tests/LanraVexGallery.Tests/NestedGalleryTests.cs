@@ -7,7 +7,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
     using System.Text.RegularExpressions;
     using Xunit;
 
-    /// <summary>Jobs 3 and 4: nested galleries, their thumbnails, and the upload and approve links, through the example site.</summary>
+    /// <summary>Nested galleries, their thumbnails, and the upload and approve links, through the example site.</summary>
     [Collection("Site")]
     public class NestedGalleryTests
     {

@@ -2,7 +2,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
 {
     using Xunit;
 
-    /// <summary>Jobs 5 to 12: resources, media kinds, sharing, blog, open image, mobile, languages and the view's helpers, through the example site.</summary>
+    /// <summary>Resources, media kinds, sharing, blog, open image, mobile, languages and the view's helpers, through the example site.</summary>
     [Collection("Site")]
     public class PageFeatureTests
     {

@@ -4,7 +4,7 @@ namespace LanraVex.Modules.LanraVexGallery.Tests
     using System.Text.RegularExpressions;
     using Xunit;
 
-    /// <summary>Jobs 1 and 2: the table gallery and its paging, through the example site.</summary>
+    /// <summary>The table gallery and its paging, through the example site.</summary>
     [Collection("Site")]
     public class TableGalleryTests
     {
