@@ -12,26 +12,26 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("LightboxShowPrint")]
             public string LightboxShowPrint
             {
-                get { return extraSetting32; }
-                set { extraSetting32 = value; }
+                get { return lightboxShowPrint; }
+                set { lightboxShowPrint = value; }
             }
             [System.Xml.Serialization.XmlElement("LightboxShowEmail")]
             public string LightboxShowEmail
             {
-                get { return extraSetting33; }
-                set { extraSetting33 = value; }
+                get { return lightboxShowEmail; }
+                set { lightboxShowEmail = value; }
             }
             [System.Xml.Serialization.XmlElement("LightboxFullscreenShowNavigation")]
             public string LightboxFullscreenShowNavigation
             {
-                get { return extraSetting31; }
-                set { extraSetting31 = value; }
+                get { return lightboxFullscreenShowNavigation; }
+                set { lightboxFullscreenShowNavigation = value; }
             }
             [System.Xml.Serialization.XmlElement("OverrideJquery")]
             public string OverrideJquery
             {
-                get { return extraSetting27; }
-                set { extraSetting27 = value; }
+                get { return overrideJquery; }
+                set { overrideJquery = value; }
             }
             [System.Xml.Serialization.XmlElement("DownloadRoles")]
             public string DownloadRoles
@@ -42,21 +42,21 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("UseViewAsDownload")]
             public string UseViewAsDownload
             {
-                get { return extraSetting30; }
-                set { extraSetting30 = value; }
+                get { return useViewAsDownload; }
+                set { useViewAsDownload = value; }
             }
 
             [System.Xml.Serialization.XmlElement("RolesToUpload")]
             public string RolesToUpload
             {
-                get { return extraSetting20; }
-                set { extraSetting20 = value; }
+                get { return rolesToUpload; }
+                set { rolesToUpload = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowEnterUrl")]
             public string ShowEnterUrl
             {
-                get { return extraSetting21; }
-                set { extraSetting21 = value; }
+                get { return showEnterUrl; }
+                set { showEnterUrl = value; }
             }
             [System.Xml.Serialization.XmlElement("DisplayControl")]
             public string DisplayControl
@@ -67,38 +67,38 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("UploadResize")]
             public string UploadResize
             {
-                get { return extraSetting23; }
-                set { extraSetting23 = value; }
+                get { return uploadResize; }
+                set { uploadResize = value; }
             }
             [System.Xml.Serialization.XmlElement("UploadResizeWidth")]
             public string UploadResizeWidth
             {
-                get { return extraSetting24; }
-                set { extraSetting24 = value; }
+                get { return uploadResizeWidth; }
+                set { uploadResizeWidth = value; }
             }
             [System.Xml.Serialization.XmlElement("UploadResizeHeight")]
             public string UploadResizeHeight
             {
-                get { return extraSetting25; }
-                set { extraSetting25 = value; }
+                get { return uploadResizeHeight; }
+                set { uploadResizeHeight = value; }
             }
             [System.Xml.Serialization.XmlElement("IncludejQuery")]
             public string IncludejQuery
             {
-                get { return extraSetting26; }
-                set { extraSetting26 = value; }
+                get { return includejQuery; }
+                set { includejQuery = value; }
             }
             [System.Xml.Serialization.XmlElement("Version")]
             public string Version
             {
-                get { return extraSetting28; }
-                set { extraSetting28 = value; }
+                get { return version; }
+                set { version = value; }
             }
             [System.Xml.Serialization.XmlElement("NewWindow")]
             public string NewWindow
             {
-                get { return extraSetting09; }
-                set { extraSetting09 = value; }
+                get { return newWindow; }
+                set { newWindow = value; }
             }
             [System.Xml.Serialization.XmlElement("CategoryID")]
             public string CategoryID
@@ -109,14 +109,14 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("ShowPanel")]
             public string ShowPanel
             {
-                get { return extraSetting51; }
-                set { extraSetting51 = value; }
+                get { return showPanel; }
+                set { showPanel = value; }
             }
             [System.Xml.Serialization.XmlElement("FilmStrip")]
             public string FilmStrip
             {
-                get { return extraSetting52; }
-                set { extraSetting52 = value; }
+                get { return filmStrip; }
+                set { filmStrip = value; }
             }
             [System.Xml.Serialization.XmlElement("ApproveMedia")]
             public string ApproveMedia
@@ -127,8 +127,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("FilmStripSize")]
             public string FilmStripSize
             {
-                get { return extraSetting53; }
-                set { extraSetting53 = value; }
+                get { return filmStripSize; }
+                set { filmStripSize = value; }
             }
             [System.Xml.Serialization.XmlElement("DisplayType")]
             public string DisplayType
@@ -139,176 +139,176 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("LightboxTitle")]
             public string LightboxTitle
             {
-                get { return extraSetting03; }
-                set { extraSetting03 = value; }
+                get { return lightboxTitle; }
+                set { lightboxTitle = value; }
             }
             [System.Xml.Serialization.XmlElement("LightBoxSlideShowInterval")]
             public string LightBoxSlideShowInterval
             {
-                get { return extraSetting17; }
-                set { extraSetting17 = value; }
+                get { return lightBoxSlideShowInterval; }
+                set { lightBoxSlideShowInterval = value; }
             }
             [System.Xml.Serialization.XmlElement("LightBoxSSAP")]
             public string LightBoxSSAP
             {
-                get { return extraSetting04; }
-                set { extraSetting04 = value; }
+                get { return lightBoxSSAP; }
+                set { lightBoxSSAP = value; }
             }
             [System.Xml.Serialization.XmlElement("IntegrateBlog")]
             public string IntegrateBlog
             {
-                get { return extraSetting05; }
-                set { extraSetting05 = value; }
+                get { return integrateBlog; }
+                set { integrateBlog = value; }
             }
             [System.Xml.Serialization.XmlElement("QueryString")]
             public string QueryString
             {
-                get { return extraSetting06; }
-                set { extraSetting06 = value; }
+                get { return queryString; }
+                set { queryString = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowTitle")]
             public string ShowTitle
             {
-                get { return extraSetting07; }
-                set { extraSetting07 = value; }
+                get { return showTitle; }
+                set { showTitle = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowDescription")]
             public string ShowDescription
             {
-                get { return extraSetting08; }
-                set { extraSetting08 = value; }
+                get { return showDescription; }
+                set { showDescription = value; }
             }
             [System.Xml.Serialization.XmlElement("RandomizeMedia")]
             public string RandomizeMedia
             {
-                get { return extraSetting10; }
-                set { extraSetting10 = value; }
+                get { return randomizeMedia; }
+                set { randomizeMedia = value; }
             }
             [System.Xml.Serialization.XmlElement("SSImageWidth")]
             public string SSImageWidth
             {
-                get { return extraSetting34; }
-                set { extraSetting34 = value; }
+                get { return ssImageWidth; }
+                set { ssImageWidth = value; }
             }
             [System.Xml.Serialization.XmlElement("SSImageHeight")]
             public string SSImageHeight
             {
-                get { return extraSetting35; }
-                set { extraSetting35 = value; }
+                get { return ssImageHeight; }
+                set { ssImageHeight = value; }
             }
             [System.Xml.Serialization.XmlElement("SSThumbImageWidth")]
             public string SSThumbImageWidth
             {
-                get { return extraSetting36; }
-                set { extraSetting36 = value; }
+                get { return ssThumbImageWidth; }
+                set { ssThumbImageWidth = value; }
             }
             [System.Xml.Serialization.XmlElement("SSThumbImageHeight")]
             public string SSThumbImageHeight
             {
-                get { return extraSetting37; }
-                set { extraSetting37 = value; }
+                get { return ssThumbImageHeight; }
+                set { ssThumbImageHeight = value; }
             }
             [System.Xml.Serialization.XmlElement("TGSmartResize")]
             public string TGSmartResize
             {
-                get { return extraSetting13; }
-                set { extraSetting13 = value; }
+                get { return tgSmartResize; }
+                set { tgSmartResize = value; }
             }
             [System.Xml.Serialization.XmlElement("SSAutoSlide")]
             public string SSAutoSlide
             {
-                get { return extraSetting38; }
-                set { extraSetting38 = value; }
+                get { return ssAutoSlide; }
+                set { ssAutoSlide = value; }
             }
             [System.Xml.Serialization.XmlElement("SmartCrop")]
             public string SmartCrop
             {
-                get { return extraSetting12; }
-                set { extraSetting12 = value; }
+                get { return smartCrop; }
+                set { smartCrop = value; }
             }
             [System.Xml.Serialization.XmlElement("SSAutoSlidePause")]
             public string SSAutoSlidePause
             {
-                get { return extraSetting39; }
-                set { extraSetting39 = value; }
+                get { return ssAutoSlidePause; }
+                set { ssAutoSlidePause = value; }
             }
             [System.Xml.Serialization.XmlElement("NGGalResizeProportionally")]
             public string NGGalResizeProportionally
             {
-                get { return extraSetting14; }
-                set { extraSetting14 = value; }
+                get { return ngGalResizeProportionally; }
+                set { ngGalResizeProportionally = value; }
             }
             [System.Xml.Serialization.XmlElement("SSAutoSlideRandom")]
             public string SSAutoSlideRandom
             {
-                get { return this.extraSetting40; }
-                set { this.extraSetting40 = value; }
+                get { return this.ssAutoSlideRandom; }
+                set { this.ssAutoSlideRandom = value; }
             }
             [System.Xml.Serialization.XmlElement("SSAutoStartRandom")]
             public string SSAutoStartRandom
             {
-                get { return this.extraSetting41; }
-                set { this.extraSetting41 = value; }
+                get { return this.ssAutoStartRandom; }
+                set { this.ssAutoStartRandom = value; }
             }
             [System.Xml.Serialization.XmlElement("SSCSSFile")]
             public string SSCSSFile
             {
-                get { return this.extraSetting42; }
-                set { this.extraSetting42 = value; }
+                get { return this.ssCssFile; }
+                set { this.ssCssFile = value; }
             }
             [System.Xml.Serialization.XmlElement("SSTNProportionally")]
             public string SSTNProportionally
             {
-                get { return this.extraSetting57; }
-                set { this.extraSetting57 = value; }
+                get { return this.ssTnProportionally; }
+                set { this.ssTnProportionally = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlayPosition")]
             public string OverlayPosition
             {
-                get { return extraSetting43; }
-                set { extraSetting43 = value; }
+                get { return overlayPosition; }
+                set { overlayPosition = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlaySize")]
             public string OverlaySize
             {
-                get { return extraSetting44; }
-                set { extraSetting44 = value; }
+                get { return overlaySize; }
+                set { overlaySize = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlayOpacity")]
             public string OverlayOpacity
             {
-                get { return extraSetting45; }
-                set { extraSetting45 = value; }
+                get { return overlayOpacity; }
+                set { overlayOpacity = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlayTextColor")]
             public string OverlayTextColor
             {
-                get { return extraSetting46; }
-                set { extraSetting46 = value; }
+                get { return overlayTextColor; }
+                set { overlayTextColor = value; }
             }
             [System.Xml.Serialization.XmlElement("OverlayColor")]
             public string OverlayColor
             {
-                get { return extraSetting47; }
-                set { extraSetting47 = value; }
+                get { return overlayColor; }
+                set { overlayColor = value; }
             }
             [System.Xml.Serialization.XmlElement("ThumbnailPosition")]
             public string ThumbnailPosition
             {
-                get { return extraSetting48; }
-                set { extraSetting48 = value; }
+                get { return thumbnailPosition; }
+                set { thumbnailPosition = value; }
             }
             [System.Xml.Serialization.XmlElement("TransitionInterval")]
             public string TransitionInterval
             {
-                get { return extraSetting49; }
-                set { extraSetting49 = value; }
+                get { return transitionInterval; }
+                set { transitionInterval = value; }
             }
             [System.Xml.Serialization.XmlElement("TransitionSpeed")]
             public string TransitionSpeed
             {
-                get { return extraSetting50; }
-                set { extraSetting50 = value; }
+                get { return transitionSpeed; }
+                set { transitionSpeed = value; }
             }
             [System.Xml.Serialization.XmlElement("BorderSize")]
             public string BorderSize
@@ -325,170 +325,170 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("PagingVisible")]
             public string PagingVisible
             {
-                get { return extraSetting56; }
-                set { extraSetting56 = value; }
+                get { return pagingVisible; }
+                set { pagingVisible = value; }
             }
             [System.Xml.Serialization.XmlElement("TGColumns")]
             public string TGColumns
             {
-                get { return this.extraSetting58; }
-                set { this.extraSetting58 = value; }
+                get { return this.tgColumns; }
+                set { this.tgColumns = value; }
             }
             [System.Xml.Serialization.XmlElement("TGImageWidth")]
             public string TGImageWidth
             {
-                get { return this.extraSetting59; }
-                set { this.extraSetting59 = value; }
+                get { return this.tgImageWidth; }
+                set { this.tgImageWidth = value; }
             }
             [System.Xml.Serialization.XmlElement("TGImageHeight")]
             public string TGImageHeight
             {
-                get { return this.extraSetting60; }
-                set { this.extraSetting60 = value; }
+                get { return this.tgImageHeight; }
+                set { this.tgImageHeight = value; }
             }
             [System.Xml.Serialization.XmlElement("TGItemsPerPage")]
             public string TGItemsPerPage
             {
-                get { return this.extraSetting61; }
-                set { this.extraSetting61 = value; }
+                get { return this.tgItemsPerPage; }
+                set { this.tgItemsPerPage = value; }
             }
             [System.Xml.Serialization.XmlElement("TGCSSFile")]
             public string TGCSSFile
             {
-                get { return this.extraSetting62; }
-                set { this.extraSetting62 = value; }
+                get { return this.tgCssFile; }
+                set { this.tgCssFile = value; }
             }
             [System.Xml.Serialization.XmlElement("DisplayNestedGalleries")]
             public string DisplayNestedGalleries
             {
-                get { return this.extraSetting64; }
-                set { this.extraSetting64 = value; }
+                get { return this.displayNestedGalleries; }
+                set { this.displayNestedGalleries = value; }
             }
             [System.Xml.Serialization.XmlElement("NestedCategory")]
             public string NestedCategory
             {
-                get { return this.extraSetting65; }
-                set { this.extraSetting65 = value; }
+                get { return this.nestedCategory; }
+                set { this.nestedCategory = value; }
             }
             [System.Xml.Serialization.XmlElement("PreloaderType")]
             public string PreloaderType
             {
-                get { return extraSetting74; }
-                set { extraSetting74 = value; }
+                get { return preloaderType; }
+                set { preloaderType = value; }
             }
             [System.Xml.Serialization.XmlElement("NGColumns")]
             public string NGColumns
             {
-                get { return this.extraSetting66; }
-                set { this.extraSetting66 = value; }
+                get { return this.ngColumns; }
+                set { this.ngColumns = value; }
             }
             [System.Xml.Serialization.XmlElement("NGCategoryColumns")]
             public string NGCategoryColumns
             {
-                get { return this.extraSetting71; }
-                set { this.extraSetting71 = value; }
+                get { return this.ngCategoryColumns; }
+                set { this.ngCategoryColumns = value; }
             }
             [System.Xml.Serialization.XmlElement("NGGalleriesToShow")]
             public string NGGalleriesToShow
             {
-                get { return this.extraSetting67; }
-                set { this.extraSetting67 = value; }
+                get { return this.ngGalleriesToShow; }
+                set { this.ngGalleriesToShow = value; }
             }
             [System.Xml.Serialization.XmlElement("NGListOfCategories")]
             public string NGListOfCategories
             {
-                get { return this.extraSetting70; }
-                set { this.extraSetting70 = value; }
+                get { return this.ngListOfCategories; }
+                set { this.ngListOfCategories = value; }
             }
             [System.Xml.Serialization.XmlElement("NGShowAllCategories")]
             public string NGShowAllCategories
             {
-                get { return this.extraSetting69; }
-                set { this.extraSetting69 = value; }
+                get { return this.ngShowAllCategories; }
+                set { this.ngShowAllCategories = value; }
             }
             [System.Xml.Serialization.XmlElement("LightboxDescription")]
             public string LightboxDescription
             {
-                get { return this.extraSetting63; }
-                set { this.extraSetting63 = value; }
+                get { return this.lightboxDescription; }
+                set { this.lightboxDescription = value; }
             }
             [System.Xml.Serialization.XmlElement("NGCategoriesToShow")]
             public string NGCategoriesToShow
             {
-                get { return this.extraSetting68; }
-                set { this.extraSetting68 = value; }
+                get { return this.ngCategoriesToShow; }
+                set { this.ngCategoriesToShow = value; }
             }
             [System.Xml.Serialization.XmlElement("NGCatShowName")]
             public string NGCatShowName
             {
-                get { return this.extraSetting72; }
-                set { this.extraSetting72 = value; }
+                get { return this.ngCatShowName; }
+                set { this.ngCatShowName = value; }
             }
             [System.Xml.Serialization.XmlElement("NGThumbWidth")]
             public string NGThumbWidth
             {
-                get { return this.extraSetting75; }
-                set { this.extraSetting75 = value; }
+                get { return this.ngThumbWidth; }
+                set { this.ngThumbWidth = value; }
             }
             [System.Xml.Serialization.XmlElement("NGThumbHeight")]
             public string NGThumbHeight
             {
-                get { return this.extraSetting76; }
-                set { this.extraSetting76 = value; }
+                get { return this.ngThumbHeight; }
+                set { this.ngThumbHeight = value; }
             }
             [System.Xml.Serialization.XmlElement("NGCatShowdescription")]
             public string NGCatShowdescription
             {
-                get { return this.extraSetting73; }
-                set { this.extraSetting73 = value; }
+                get { return this.ngCatShowdescription; }
+                set { this.ngCatShowdescription = value; }
             }
             [System.Xml.Serialization.XmlElement("NGShowAllGalleries")]
             public string NGShowAllGalleries
             {
-                get { return this.extraSetting11; }
-                set { this.extraSetting11 = value; }
+                get { return this.ngShowAllGalleries; }
+                set { this.ngShowAllGalleries = value; }
             }
             [System.Xml.Serialization.XmlElement("VGColumns")]
             public string VGColumns
             {
-                get { return this.extraSetting79; }
-                set { this.extraSetting79 = value; }
+                get { return this.vgColumns; }
+                set { this.vgColumns = value; }
             }
             [System.Xml.Serialization.XmlElement("VGNumOfColumns")]
             public string VGNumOfColumns
             {
-                get { return this.extraSetting80; }
-                set { this.extraSetting80 = value; }
+                get { return this.vgNumOfColumns; }
+                set { this.vgNumOfColumns = value; }
             }
             [System.Xml.Serialization.XmlElement("VGCSSFile")]
             public string VGCSSFile
             {
-                get { return this.extraSetting81; }
-                set { this.extraSetting81 = value; }
+                get { return this.vgCssFile; }
+                set { this.vgCssFile = value; }
             }
             [System.Xml.Serialization.XmlElement("VGSkin")]
             public string VGSkin
             {
-                get { return extraSetting83; }
-                set { extraSetting83 = value; }
+                get { return vgSkin; }
+                set { vgSkin = value; }
             }
             [System.Xml.Serialization.XmlElement("InfoButton")]
             public string InfoButton
             {
-                get { return extraSetting84; }
-                set { extraSetting84 = value; }
+                get { return infoButton; }
+                set { infoButton = value; }
             }
             [System.Xml.Serialization.XmlElement("StartPhoto")]
             public string StartPhoto
             {
-                get { return extraSetting85; }
-                set { extraSetting85 = value; }
+                get { return startPhoto; }
+                set { startPhoto = value; }
             }
             [System.Xml.Serialization.XmlElement("InitialVolume")]
             public string InitialVolume
             {
-                get { return extraSetting86; }
-                set { extraSetting86 = value; }
+                get { return initialVolume; }
+                set { initialVolume = value; }
             }
             [System.Xml.Serialization.XmlElement("AllowFullscren")]
             public string AllowFullscren
@@ -511,8 +511,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("MainGallery")]
             public string MainGallery
             {
-                get { return extraSetting82; }
-                set { extraSetting82 = value; }
+                get { return mainGallery; }
+                set { mainGallery = value; }
             }
             [System.Xml.Serialization.XmlElement("AGNumberOfColumns")]
             public string AGNumberOfColumns
@@ -535,74 +535,74 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("TooltipPosition")]
             public string TooltipPosition
             {
-                get { return extraSetting91; }
-                set { extraSetting91 = value; }
+                get { return tooltipPosition; }
+                set { tooltipPosition = value; }
             }
             [System.Xml.Serialization.XmlElement("TargetPosition")]
             public string TargetPosition
             {
-                get { return extraSetting92; }
-                set { extraSetting92 = value; }
+                get { return targetPosition; }
+                set { targetPosition = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowEffect")]
             public string ShowEffect
             {
-                get { return extraSetting93; }
-                set { extraSetting93 = value; }
+                get { return showEffect; }
+                set { showEffect = value; }
             }
             [System.Xml.Serialization.XmlElement("ShowEffectDuration")]
             public string ShowEffectDuration
             {
-                get { return extraSetting94; }
-                set { extraSetting94 = value; }
+                get { return showEffectDuration; }
+                set { showEffectDuration = value; }
             }
             [System.Xml.Serialization.XmlElement("HideEffect")]
             public string HideEffect
             {
-                get { return extraSetting95; }
-                set { extraSetting95 = value; }
+                get { return hideEffect; }
+                set { hideEffect = value; }
             }
             [System.Xml.Serialization.XmlElement("HideEffectDuration")]
             public string HideEffectDuration
             {
-                get { return extraSetting96; }
-                set { extraSetting96 = value; }
+                get { return hideEffectDuration; }
+                set { hideEffectDuration = value; }
             }
             [System.Xml.Serialization.XmlElement("TooltipBorder")]
             public string TooltipBorder
             {
-                get { return extraSetting97; }
-                set { extraSetting97 = value; }
+                get { return tooltipBorder; }
+                set { tooltipBorder = value; }
             }
             [System.Xml.Serialization.XmlElement("TooltipRadius")]
             public string TooltipRadius
             {
-                get { return extraSetting98; }
-                set { extraSetting98 = value; }
+                get { return tooltipRadius; }
+                set { tooltipRadius = value; }
             }
             [System.Xml.Serialization.XmlElement("TooltipTheme")]
             public string TooltipTheme
             {
-                get { return extraSetting99; }
-                set { extraSetting99 = value; }
+                get { return tooltipTheme; }
+                set { tooltipTheme = value; }
             }
             [System.Xml.Serialization.XmlElement("MediaSorting")]
             public string MediaSorting
             {
-                get { return extraSetting18; }
-                set { extraSetting18 = value; }
+                get { return mediaSorting; }
+                set { mediaSorting = value; }
             }
             [System.Xml.Serialization.XmlElement("MediaSortingAscType")]
             public string MediaSortingAscType
             {
-                get { return extraSetting19; }
-                set { extraSetting19 = value; }
+                get { return mediaSortingAscType; }
+                set { mediaSortingAscType = value; }
             }
             [System.Xml.Serialization.XmlElement("LightboxSocialSharing")]
             public string LightboxSocialSharing
             {
-                get { return extraSetting77; }
-                set { extraSetting77 = value; }
+                get { return lightboxSocialSharing; }
+                set { lightboxSocialSharing = value; }
             }
 
             [System.Xml.Serialization.XmlElement("EnableWebpImages")]
@@ -615,8 +615,8 @@ namespace LanraVex.Modules.LanraVexGallery
             [System.Xml.Serialization.XmlElement("WebpImageQuality")]
             public string WebpImageQuality
             {
-                get { return extraSetting101; }
-                set { extraSetting101 = value; }
+                get { return webpImageQuality; }
+                set { webpImageQuality = value; }
             }
 
         }

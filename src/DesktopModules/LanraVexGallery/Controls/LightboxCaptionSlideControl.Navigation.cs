@@ -410,65 +410,65 @@ namespace LanraVex.Modules.LanraVexGallery
 
             private string displayType;
 
-            private string extraSetting03;
+            private string lightboxTitle;
 
-            private string extraSetting04;
+            private string lightBoxSSAP;
 
-            private string extraSetting05;
+            private string integrateBlog;
 
-            private string extraSetting06;
+            private string queryString;
 
-            private string extraSetting07;
+            private string showTitle;
 
-            private string extraSetting08;
+            private string showDescription;
 
             private string openMediaUrl;
 
-            private string extraSetting09;
+            private string newWindow;
 
-            private string extraSetting10;
+            private string randomizeMedia;
 
-            private string extraSetting11;
+            private string ngShowAllGalleries;
 
-            private string extraSetting12;
+            private string smartCrop;
 
-            private string extraSetting13;
+            private string tgSmartResize;
 
-            private string extraSetting14;
+            private string ngGalResizeProportionally;
 
             private string approveMedia;
 
             private string enableUserUpload;
 
-            private string extraSetting17;
+            private string lightBoxSlideShowInterval;
 
             private string jQueryNoConflictValue;
 
-            private string extraSetting18;
+            private string mediaSorting;
 
-            private string extraSetting19;
+            private string mediaSortingAscType;
 
-            private string extraSetting20;
+            private string rolesToUpload;
 
-            private string extraSetting21;
+            private string showEnterUrl;
 
             private string displayControl;
 
-            private string extraSetting23;
+            private string uploadResize;
 
-            private string extraSetting24;
+            private string uploadResizeWidth;
 
-            private string extraSetting25;
+            private string uploadResizeHeight;
 
-            private string extraSetting26;
+            private string includejQuery;
 
-            private string extraSetting27;
+            private string overrideJquery;
 
-            private string extraSetting28;
+            private string version;
 
             private string downloadRoles;
 
-            private string extraSetting30;
+            private string useViewAsDownload;
 
             private string portfolioMenuType;
 
@@ -480,11 +480,11 @@ namespace LanraVex.Modules.LanraVexGallery
 
             private string lightboxFullscreenTheme;
 
-            private string extraSetting31;
+            private string lightboxFullscreenShowNavigation;
 
-            private string extraSetting32;
+            private string lightboxShowPrint;
 
-            private string extraSetting33;
+            private string lightboxShowEmail;
 
             private string lbNestedBackButtonPos;
 
@@ -502,111 +502,111 @@ namespace LanraVex.Modules.LanraVexGallery
 
             private string jpegQuality = "high";
 
-            private string extraSetting34;
+            private string ssImageWidth;
 
-            private string extraSetting35;
+            private string ssImageHeight;
 
-            private string extraSetting36;
+            private string ssThumbImageWidth;
 
-            private string extraSetting37;
+            private string ssThumbImageHeight;
 
-            private string extraSetting38;
+            private string ssAutoSlide;
 
-            private string extraSetting39;
+            private string ssAutoSlidePause;
 
-            private string extraSetting40;
+            private string ssAutoSlideRandom;
 
-            private string extraSetting41;
+            private string ssAutoStartRandom;
 
-            private string extraSetting42;
+            private string ssCssFile;
 
-            private string extraSetting43;
+            private string overlayPosition;
 
-            private string extraSetting44;
+            private string overlaySize;
 
-            private string extraSetting45;
+            private string overlayOpacity;
 
-            private string extraSetting46;
+            private string overlayTextColor;
 
-            private string extraSetting47;
+            private string overlayColor;
 
-            private string extraSetting48;
+            private string thumbnailPosition;
 
-            private string extraSetting49;
+            private string transitionInterval;
 
-            private string extraSetting50;
+            private string transitionSpeed;
 
-            private string extraSetting51;
+            private string showPanel;
 
-            private string extraSetting52;
+            private string filmStrip;
 
-            private string extraSetting53;
+            private string filmStripSize;
 
             private string borderSize;
 
             private string borderColor;
 
-            private string extraSetting56;
+            private string pagingVisible;
 
-            private string extraSetting57;
+            private string ssTnProportionally;
 
-            private string extraSetting58;
+            private string tgColumns;
 
-            private string extraSetting59;
+            private string tgImageWidth;
 
-            private string extraSetting60;
+            private string tgImageHeight;
 
-            private string extraSetting61;
+            private string tgItemsPerPage;
 
-            private string extraSetting62;
+            private string tgCssFile;
 
-            private string extraSetting63;
+            private string lightboxDescription;
 
-            private string extraSetting64;
+            private string displayNestedGalleries;
 
-            private string extraSetting65;
+            private string nestedCategory;
 
-            private string extraSetting66;
+            private string ngColumns;
 
-            private string extraSetting67;
+            private string ngGalleriesToShow;
 
-            private string extraSetting68;
+            private string ngCategoriesToShow;
 
-            private string extraSetting69;
+            private string ngShowAllCategories;
 
-            private string extraSetting70;
+            private string ngListOfCategories;
 
-            private string extraSetting71;
+            private string ngCategoryColumns;
 
-            private string extraSetting72;
+            private string ngCatShowName;
 
-            private string extraSetting73;
+            private string ngCatShowdescription;
 
-            private string extraSetting74;
+            private string preloaderType;
 
-            private string extraSetting75;
+            private string ngThumbWidth;
 
-            private string extraSetting76;
+            private string ngThumbHeight;
 
-            private string extraSetting77;
+            private string lightboxSocialSharing;
 
             private string embed;
 
-            private string extraSetting79;
+            private string vgColumns;
 
-            private string extraSetting80;
+            private string vgNumOfColumns;
 
-            private string extraSetting81;
+            private string vgCssFile;
 
-            private string extraSetting82;
+            private string mainGallery;
 
-            private string extraSetting83;
+            private string vgSkin;
 
-            private string extraSetting84;
+            private string infoButton;
 
-            private string extraSetting85;
+            private string startPhoto;
 
-            private string extraSetting86;
+            private string initialVolume;
 
             private string allowFullscreen;
 
@@ -616,23 +616,23 @@ namespace LanraVex.Modules.LanraVexGallery
 
             private string audioPlayOnLoad;
 
-            private string extraSetting91;
+            private string tooltipPosition;
 
-            private string extraSetting92;
+            private string targetPosition;
 
-            private string extraSetting93;
+            private string showEffect;
 
-            private string extraSetting94;
+            private string showEffectDuration;
 
-            private string extraSetting95;
+            private string hideEffect;
 
-            private string extraSetting96;
+            private string hideEffectDuration;
 
-            private string extraSetting97;
+            private string tooltipBorder;
 
-            private string extraSetting98;
+            private string tooltipRadius;
 
-            private string extraSetting99;
+            private string tooltipTheme;
 
             private string fixedResponsiveLayoutTypeSelect;
 
@@ -640,7 +640,7 @@ namespace LanraVex.Modules.LanraVexGallery
 
             private string enableWebpImages;
 
-            private string extraSetting101;
+            private string webpImageQuality;
 
             public GalSettings()
             {
