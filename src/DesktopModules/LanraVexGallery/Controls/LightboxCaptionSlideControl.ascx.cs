@@ -18,53 +18,53 @@ namespace LanraVex.Modules.LanraVexGallery
     {
         protected override void OnPreRender(EventArgs e)
         {
-            var objControlPath = new ResourceManager(this.Page);
+            var objResourceManager = new ResourceManager(this.Page);
             if (isHTML5)
             {
-                objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/html.css");
+                objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/html.css");
             }
-            objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Caption/LightboxCaptionSlideControl.css");
+            objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Caption/LightboxCaptionSlideControl.css");
             //Load theme of the table gallery
-            objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Themes/" + myappSettings.TGCSSFile);
+            objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Themes/" + myappSettings.TGCSSFile);
             //Load Lightbox fullscreen theme
-            objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Themes/" + myappSettings.LightboxFullscreenTheme);
+            objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "css/Themes/" + myappSettings.LightboxFullscreenTheme);
 
             //Loading the flvplayer
             if (loadFlwPlayer5)
             {
-                objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/mediaelement5/mediaelementplayer.min.css");
-                objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/mediaelement5/mediaelement-and-player.min.js");
+                objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/mediaelement5/mediaelementplayer.min.css");
+                objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/mediaelement5/mediaelement-and-player.min.js");
             }
 
             //Loading the audio player
             if (loadAudioJS)
             {
-                objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/amazingaudiojs/audio-light.min.css");
+                objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/amazingaudiojs/audio-light.min.css");
             }
 
             //Loading the Tooltip scripts and css
             if (ShowToolTips)
             {
-                objControlPath.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/tooltipster_css/tooltipster.css");
-                objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/js/jquery.tooltipster.min.js");
+                objResourceManager.RegisterStyleSheet(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/tooltipster_css/tooltipster.css");
+                objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/js/jquery.tooltipster.min.js");
             }
 
             //Loading the lightbox fullscreen scripts
             if (LightboxShowFullscreen)
             {
-                objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/js/fullScreen.js");
+                objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/js/fullScreen.js");
             }
 
             //Loading the HTML5 scripts
             if (isHTML5)
             {
-                objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/html/js/NGFrontErnt.js");
+                objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "vendor/html/js/NGFrontErnt.js");
             }
 
             //Loading the js for Lightbox and Nested Gallery
-            objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/netboxapp-lb-vers.js");
-            objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/behavior.js");
-            objControlPath.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/CaptionSlide.js");
+            objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/netboxapp-lb-vers.js");
+            objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/behavior.js");
+            objResourceManager.RegisterScript(base.ControlPath.Replace("LightboxCaptionSlideControl.ascx", "") + "js/CaptionSlide.js");
             jQuery = edsJquery.jQVersion;
         }
 
